@@ -26,7 +26,7 @@ namespace CompiledAvaloniaXaml
         public static Styles CreateDefaultHeaderStyles(IServiceProvider d)
         {
             Styles __styles = new Styles();
-            yr(d, __styles);
+            PopulateColumnStyles(d, __styles);
             return __styles;
         }
 

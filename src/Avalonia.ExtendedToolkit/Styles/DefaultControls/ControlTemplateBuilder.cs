@@ -1,0 +1,69 @@
+using System;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Controls.Presenters;
+using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Shapes;
+using Avalonia.Data;
+using Avalonia.ExtendedToolkit;
+using Avalonia.Layout;
+using Avalonia.Media;
+
+namespace CompiledAvaloniaXaml
+{
+    /// <summary>The MetroCheckBox template: the check box grid (border, check glyph, disabled overlay)
+    /// in the 18-wide left column and the content in the right one; the styles swap them for RightToLeft.</summary>
+    internal static class ControlTemplateBuilder
+    {
+        private static readonly Geometry CheckGlyph = Geometry.Parse("M 0,5 L 4,9 L 11,1");
+
+        public static object Build(IServiceProvider serviceProvider)
+        {
+            var normal = new Border
+            {
+                Width = 18,
+                Height = 18,
+                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
+                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
+                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
+            }.Named("normal", serviceProvider);
+            var check = new Path
+            {
+                Data = CheckGlyph,
+                StrokeThickness = 2,
+                HorizontalAlignment = HorizontalAlignment.Center,
+                VerticalAlignment = VerticalAlignment.Center,
+                [!Shape.StrokeProperty] = new TemplateBinding(TemplatedControl.ForegroundProperty),
+                [!Visual.IsVisibleProperty] = TemplateParts.TemplatedParent(nameof(CheckBox.IsChecked)),
+            }.Named("checkBox", serviceProvider);
+            var disabled = new Border
+            {
+                Width = 18,
+                Height = 18,
+                Background = new SolidColorBrush(Color.Parse("#ADFFFFFF")),
+            }.Named("disabled", serviceProvider);
+            disabled.SetValue(Visual.OpacityProperty, 0d, BindingPriority.Template);
+            var checkBoxGrid = new Grid
+            {
+                VerticalAlignment = VerticalAlignment.Center,
+                Children = { normal, check, disabled },
+            }.Named("PART_CHECKBOX", serviceProvider);
+            checkBoxGrid.SetValue(Grid.ColumnProperty, 0, BindingPriority.Template);
+            var contentPresenter = new ContentPresenter
+            {
+                [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
+                [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
+                [!Layoutable.MarginProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
+                [!Layoutable.HorizontalAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
+                [!Layoutable.VerticalAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
+            }.Named("contentPresenter", serviceProvider);
+            contentPresenter.SetValue(Grid.ColumnProperty, 1, BindingPriority.Template);
+            return new Grid
+            {
+                Background = Brushes.Transparent,
+                ColumnDefinitions = { new ColumnDefinitionExt { Width = new GridLength(18) }, new ColumnDefinitionExt { Width = GridLength.Star } },
+                Children = { checkBoxGrid, contentPresenter },
+            }.Named("root", serviceProvider);
+        }
+    }
+}

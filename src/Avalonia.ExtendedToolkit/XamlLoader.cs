@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using Avalonia.Styling;
+using CompiledAvaloniaXaml;
+
+namespace Avalonia.ExtendedToolkit
+{
+    /// <summary>
+    /// The library's entry for an app: it stands in for the loader that Avalonia's XAML compiler
+    /// generates for compiled XAML, and answers each style set's avares URI (in escaped form, %20 for a space) with a new
+    /// <see cref="Styles"/> filled by that set's populate method.
+    /// </summary>
+    public static class XamlLoader
+    {
+        private const string DefaultControls = "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/";
+
+        private static readonly Dictionary<string, Action<IServiceProvider, Styles>> Populates = new Dictionary<string, Action<IServiceProvider, Styles>>
+        {
+            [DefaultControls + "Controls.GroupBox.xaml"] = DefaultControlStyles.PopulateStyles6,
+            [DefaultControls + "Controls.DataGridRow.xaml"] = DefaultControlStyles.PopulateStyles5,
+            [DefaultControls + "Controls.DataGridCell.xaml"] = DefaultControlStyles.PopulateCellStyles,
+            [DefaultControls + "Controls.DataGridColumn.xaml"] = DefaultControlStyles.PopulateColumnStyles,
+            [DefaultControls + "Controls.CheckBox.xaml"] = DefaultControlStyles.PopulateMetroCheckBoxStyles,
+            [DefaultControls + "Controls.ComboBox.xaml"] = DefaultControlStyles.PopulateComboBoxStyles,
+            [DefaultControls + "Controls.ContentControl.xaml"] = DefaultControlStyles.PopulateContentControlStyles,
+        };
+
+        /// <summary>The avares URIs of every style set this loader answers.</summary>
+        public static IEnumerable<string> Uris => Populates.Keys;
+
+        public static Styles TryLoad(string uri) => TryLoad(null, uri);
+
+        public static Styles TryLoad(IServiceProvider serviceProvider, string uri)
+        {
+            if (uri == null || !Populates.TryGetValue(uri.Replace(" ", "%20"), out var populate))
+                return null;
+            var styles = new Styles();
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[0], uri)
+            {
+                RootObject = styles,
+                IntermediateRoot = styles,
+            };
+            context.PushParent(styles);
+            populate(context, styles);
+            return styles;
+        }
+    }
+}

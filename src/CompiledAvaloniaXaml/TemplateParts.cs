@@ -1,0 +1,64 @@
+using System;
+using System.Globalization;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Data;
+using Avalonia.Data.Converters;
+using Avalonia.ExtendedToolkit.Controls;
+
+namespace CompiledAvaloniaXaml
+{
+    /// <summary>What the template builders share: naming a part in the template's name scope,
+    /// binding to the templated parent, and showing content in a character casing.</summary>
+    internal static class TemplateParts
+    {
+        private static readonly IMultiValueConverter CasingConverter = new FuncMultiValueConverter<object, object>(values =>
+        {
+            var content = default(object);
+            var casing = CharacterCasing.Normal;
+            var index = 0;
+            foreach (var value in values)
+            {
+                if (index++ == 0)
+                    content = value;
+                else if (value is CharacterCasing c)
+                    casing = c;
+            }
+            return content is string text && casing == CharacterCasing.Upper ? text.ToUpper(CultureInfo.CurrentCulture) : content;
+        });
+
+        /// <summary>Names the part and registers it in the name scope that the template's provider holds.</summary>
+        public static T Named<T>(this T control, string name, IServiceProvider serviceProvider) where T : StyledElement
+        {
+            return control.Named(name, serviceProvider?.GetService(typeof(INameScope)) as INameScope);
+        }
+
+        /// <summary>Names the part and registers it in the given name scope.</summary>
+        public static T Named<T>(this T control, string name, INameScope scope) where T : StyledElement
+        {
+            control.Name = name;
+            scope?.Register(name, control);
+            return control;
+        }
+
+        /// <summary>A binding to a property of the templated parent, by path.</summary>
+        public static Binding TemplatedParent(string path, IValueConverter converter = null, BindingMode mode = BindingMode.OneWay)
+        {
+            return new Binding(path, mode)
+            {
+                RelativeSource = new RelativeSource(RelativeSourceMode.TemplatedParent),
+                Converter = converter,
+            };
+        }
+
+        /// <summary>The templated parent's content, upper-cased when its casing property says so.</summary>
+        public static MultiBinding Cased(AvaloniaProperty content, AvaloniaProperty casing)
+        {
+            return new MultiBinding
+            {
+                Bindings = { new TemplateBinding(content), new TemplateBinding(casing) },
+                Converter = CasingConverter,
+            };
+        }
+    }
+}

@@ -16,6 +16,7 @@ namespace Avalonia.ExtendedToolkit
 
         private static readonly Dictionary<string, Action<IServiceProvider, Styles>> Populates = new Dictionary<string, Action<IServiceProvider, Styles>>
         {
+            // GroupBox, DataGrid, CheckBox, ComboBox, ContentControl
             [DefaultControls + "Controls.GroupBox.xaml"] = DefaultControlStyles.PopulateStyles6,
             [DefaultControls + "Controls.DataGridRow.xaml"] = DefaultControlStyles.PopulateStyles5,
             [DefaultControls + "Controls.DataGridCell.xaml"] = DefaultControlStyles.PopulateCellStyles,
@@ -23,6 +24,15 @@ namespace Avalonia.ExtendedToolkit
             [DefaultControls + "Controls.CheckBox.xaml"] = DefaultControlStyles.PopulateMetroCheckBoxStyles,
             [DefaultControls + "Controls.ComboBox.xaml"] = DefaultControlStyles.PopulateComboBoxStyles,
             [DefaultControls + "Controls.ContentControl.xaml"] = DefaultControlStyles.PopulateContentControlStyles,
+            // Buttons
+
+            // Menus, headers, windows, busy indicator
+
+            // Window commands, underline, wizard, fonts
+
+            // Ranges
+
+            // Lists, tabs, trees, calendar, expander
         };
 
         /// <summary>The avares URIs of every style set this loader answers.</summary>

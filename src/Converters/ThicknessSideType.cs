@@ -1,0 +1,11 @@
+namespace Avalonia.ExtendedToolkit.Converters
+{
+    /// <summary>A side of a Thickness.</summary>
+    public enum ThicknessSideType
+    {
+        Left,
+        Top,
+        Right,
+        Bottom,
+    }
+}

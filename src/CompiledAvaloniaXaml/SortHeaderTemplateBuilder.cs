@@ -1,7 +1,6 @@
 using System;
 using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Shapes;
 using Avalonia.Data;
@@ -17,14 +16,7 @@ namespace CompiledAvaloniaXaml
     {
         public static object Build(IServiceProvider serviceProvider)
         {
-            var content = new ContentPresenter
-            {
-                [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
-                [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
-                [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
-                [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
-                [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
-            }.Named("PART_ContentPresenter", serviceProvider);
+            var content = TemplateParts.TemplatedContentPresenter("PART_ContentPresenter", serviceProvider);
             var sortArrow = new Path
             {
                 Width = 8,
@@ -42,17 +34,12 @@ namespace CompiledAvaloniaXaml
                 Classes = { "ColumnHeaderGripper" },
             }.Named("PART_RightHeaderGripper", serviceProvider);
             Grid.SetColumn(gripper, 2);
-            return new Border
+            var grid = new Grid
             {
-                Child = new Grid
-                {
-                    ColumnDefinitions = ColumnDefinitions.Parse("*,Auto,Auto"),
-                    Children = { content, sortArrow, gripper },
-                },
-                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
-                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
-            }.Named("HeaderBorder", serviceProvider);
+                ColumnDefinitions = ColumnDefinitions.Parse("*,Auto,Auto"),
+                Children = { content, sortArrow, gripper },
+            };
+            return TemplateParts.TemplatedBorder("HeaderBorder", serviceProvider, grid);
         }
     }
 }

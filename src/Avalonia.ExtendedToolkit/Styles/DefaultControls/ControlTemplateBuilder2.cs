@@ -25,21 +25,8 @@ namespace CompiledAvaloniaXaml
                 [!ContentPresenter.ForegroundProperty] = TemplateParts.TemplatedParent(nameof(MetroGroupBox.HeaderForeground), NullToUnset),
                 [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
             }.Named("PART_HeaderPresenter", serviceProvider);
-            var content = new ContentPresenter
-            {
-                [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
-                [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
-                [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
-                [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
-                [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
-            }.Named("PART_ContentPresenter", serviceProvider);
-            var headerBorder = new Border
-            {
-                Child = header,
-                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
-                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
-            }.Named("HeaderSite", serviceProvider);
+            var content = TemplateParts.TemplatedContentPresenter("PART_ContentPresenter", serviceProvider);
+            var headerBorder = TemplateParts.TemplatedBorder("HeaderSite", serviceProvider, header);
             var contentBorder = new Border
             {
                 Child = content,

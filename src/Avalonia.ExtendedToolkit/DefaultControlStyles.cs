@@ -41,7 +41,7 @@ namespace CompiledAvaloniaXaml
                 var setter = new Setter();
                 context.PushParent(setter);
                 setter.Property = property;
-                var binding = new BindingExtension();
+                var binding = new ReflectionBindingExtension();
                 context.PushParent(binding);
                 var relativeSourceExtension = new RelativeSourceExtension(RelativeSourceMode.TemplatedParent);
                 context.ProvideTargetProperty = "RelativeSource";
@@ -99,7 +99,7 @@ namespace CompiledAvaloniaXaml
             disabledStyle.Setters.Add(new Setter { Property = Visual.OpacityProperty, Value = 0.55 });
             styles.Add(disabledStyle);
 
-            var emptyContentStyle = new Style { Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.PropertyEquals(Selectors.OfType((Selector)null, typeof(DropDownButton)), DropDownButton.ContentProperty, "{x:Null}")), typeof(ContentControlEx)), "PART_ButtonContent") };
+            var emptyContentStyle = new Style { Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.PropertyEquals(Selectors.OfType((Selector)null, typeof(DropDownButton)), DropDownButton.ContentProperty, null)), typeof(ContentControlEx)), "PART_ButtonContent") };
             emptyContentStyle.Setters.Add(new Setter { Property = Layoutable.MarginProperty, Value = Thickness.Parse("0") });
             styles.Add(emptyContentStyle);
 
@@ -146,14 +146,14 @@ namespace CompiledAvaloniaXaml
         public static Styles CreateDropDownButtonThemeStyles(IServiceProvider serviceProvider)
         {
             var styles = new Styles();
-            abd(serviceProvider, styles);
+            AddDropDownButtonStyles(serviceProvider, styles);
             return styles;
         }
 
         public static Styles CreateDropDownButtonTemplateStyles(IServiceProvider serviceProvider)
         {
             var styles = new Styles();
-            abf(serviceProvider, styles);
+            AddDropDownButtonStyles(serviceProvider, styles);
             return styles;
         }
     }

@@ -25,6 +25,10 @@ namespace Avalonia.ExtendedToolkit
             [DefaultControls + "Controls.ComboBox.xaml"] = DefaultControlStyles.PopulateComboBoxStyles,
             [DefaultControls + "Controls.ContentControl.xaml"] = DefaultControlStyles.PopulateContentControlStyles,
             // Buttons
+            [DefaultControls + "Controls.Buttons.xaml"] = DefaultControlStyles.Populate,
+            [DefaultControls + "Controls.Buttons.Flat.xaml"] = DefaultControlStyles.PopulateStyles2,
+            [DefaultControls + "Controls.CalendarButton.xaml"] = DefaultControlStyles.PopulateCalendarButtonStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/DropDownButton.xaml"] = DefaultControlStyles.AddDropDownButtonStyles,
 
             // Menus, headers, windows, busy indicator
 

@@ -6,7 +6,7 @@ namespace CompiledAvaloniaXaml
     {
         public static Avalonia.Styling.Styles CreateControlStyles2(IServiceProvider serviceProvider) { var styles = new Avalonia.Styling.Styles(); Populate(serviceProvider, styles); return styles;}
 
-        public static Avalonia.Styling.Styles CreateTemplateStyles(IServiceProvider serviceProvider) { var styles = new Avalonia.Styling.Styles(); yd(serviceProvider, styles); return styles;}
+        public static Avalonia.Styling.Styles CreateTemplateStyles(IServiceProvider serviceProvider) { var styles = new Avalonia.Styling.Styles(); PopulateCalendarButtonStyles(serviceProvider, styles); return styles;}
 
         public static void PopulateCalendarButtonStyles(System.IServiceProvider serviceProvider, Avalonia.Styling.Styles rootStyles)
         {

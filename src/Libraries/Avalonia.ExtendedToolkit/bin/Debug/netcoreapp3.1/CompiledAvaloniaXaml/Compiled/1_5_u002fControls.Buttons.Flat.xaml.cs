@@ -13,7 +13,6 @@ using Avalonia.Markup.Xaml.XamlIl.Runtime;
 using Avalonia.Media;
 using Avalonia.Styling;
 namespace CompiledAvaloniaXaml {
-    [EditorBrowsable(EditorBrowsableState.Never)]
     internal partial class DefaultControlStyles {
         public static void PopulateStyles2(IServiceProvider ix, Styles rootInstance) {
             var __context = new XamlIlContext.Context<Styles>(ix, new object[] {FlatButtonsXamlContext.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.Buttons.Flat.xaml");
@@ -123,7 +122,7 @@ namespace CompiledAvaloniaXaml {
         }
         public static Styles BuildAlternateStyles(IServiceProvider ix) {
             var rootInstance = new Styles();
-            PopulateAlternateStyles(ix, rootInstance);
+            PopulateStyles2(ix, rootInstance);
             return rootInstance;
         }
     }

@@ -1,0 +1,44 @@
+using System;
+using Avalonia.Controls;
+using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Shapes;
+using Avalonia.Data;
+using Avalonia.Layout;
+using Avalonia.Markup.Xaml.MarkupExtensions;
+
+namespace CompiledAvaloniaXaml
+{
+    /// <summary>The CalendarButton template (a month or year of a Calendar's year view): the hover and
+    /// selection backgrounds, the content and the focus frame, each shown by the styles' states.</summary>
+    internal static class TemplateBuilder
+    {
+        public static object Build(IServiceProvider serviceProvider)
+        {
+            var selectedBackground = new Rectangle
+            {
+                [!Shape.FillProperty] = new DynamicResourceExtension("MahApps.Brushes.Accent3"),
+            }.Named("SelectedBackground", serviceProvider);
+            var background = new Rectangle
+            {
+                [!Shape.FillProperty] = new DynamicResourceExtension("MahApps.Brushes.Accent4"),
+            }.Named("Background", serviceProvider);
+            var content = new ContentControl
+            {
+                [!ContentControl.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
+                [!ContentControl.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
+                [!Layoutable.HorizontalAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
+                [!Layoutable.VerticalAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
+            }.Named("Content", serviceProvider);
+            var focusVisual = new Rectangle
+            {
+                StrokeThickness = 1,
+                [!Shape.StrokeProperty] = new DynamicResourceExtension("MahApps.Brushes.Accent"),
+            }.Named("FocusVisual", serviceProvider);
+            return new Grid
+            {
+                Children = { selectedBackground, background, content, focusVisual },
+                [!Panel.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
+            }.Named("Root", serviceProvider);
+        }
+    }
+}

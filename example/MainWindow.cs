@@ -20,6 +20,7 @@ namespace Avalonia.ExtendedToolkit.Example
                     {
                         FoundationSamples.Create(),
                         // ButtonSamples
+                        ButtonSamples.Create(),
 
                         // MenuSamples
 

@@ -5,6 +5,7 @@ using Avalonia.Controls.Shapes;
 using Avalonia.Data;
 using Avalonia.Layout;
 using Avalonia.Markup.Xaml.MarkupExtensions;
+using Avalonia.Media;
 
 namespace CompiledAvaloniaXaml
 {
@@ -36,8 +37,8 @@ namespace CompiledAvaloniaXaml
             }.Named("FocusVisual", serviceProvider);
             return new Grid
             {
+                Background = Brushes.Transparent,
                 Children = { selectedBackground, background, content, focusVisual },
-                [!Panel.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
             }.Named("Root", serviceProvider);
         }
     }

@@ -83,14 +83,15 @@ namespace Avalonia.ExtendedToolkit.Tests
         }
 
         [AvaloniaFact]
-        public void Flat_buttons_take_the_flat_brushes_and_the_checked_toggle_the_accent()
+        public void Flat_buttons_take_the_flat_brushes_and_the_checked_toggle_the_accent_over_the_Buttons_set()
         {
             var button = new MetroButton { Content = "Flat", Classes = { "MetroFlatButton" } };
             var toggle = new MetroToggleButton { Content = "Flat toggle", IsChecked = true, Classes = { "MetroFlatToggleButton" } };
-            StyleSetHost.Show(new StackPanel { Children = { button, toggle } }, DefaultControls + "Controls.Buttons.Flat.xaml");
-            button.Part<Border>("Border");
+            StyleSetHost.Show(new StackPanel { Children = { button, toggle } }, Buttons, DefaultControls + "Controls.Buttons.Flat.xaml");
+            button.Part<Border>("FlatBorder");
             Assert.Equal("Flat", button.Part<ContentPresenter>("PART_ContentPresenter").Content);
             toggle.Part<ContentPresenter>("PART_ContentPresenter");
+            Assert.Equal(new Thickness(0), toggle.Part<Border>("FlatBorder").BorderThickness);
             Assert.Same(button.FindResource("MahApps.Brushes.FlatButton.Background"), button.Background);
             Assert.Equal(new Thickness(0), button.BorderThickness);
             Assert.Same(toggle.FindResource("MahApps.Brushes.Accent"), toggle.Background);

@@ -6,7 +6,8 @@ using Avalonia.Data;
 
 namespace CompiledAvaloniaXaml
 {
-    /// <summary>The flat button template (MetroButton.MetroFlatButton): a border around the content.</summary>
+    /// <summary>The flat button template (MetroButton.MetroFlatButton): a border around the content. The border is not
+    /// named Border, so the Controls.Buttons.xaml state styles for Border#Border leave it alone.</summary>
     internal static class FlatButtonTemplate
     {
         public static object Build(IServiceProvider serviceProvider)
@@ -26,7 +27,7 @@ namespace CompiledAvaloniaXaml
                 [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
                 [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
                 [!Border.CornerRadiusProperty] = new TemplateBinding(TemplatedControl.CornerRadiusProperty),
-            }.Named("Border", serviceProvider);
+            }.Named("FlatBorder", serviceProvider);
         }
     }
 }

@@ -56,7 +56,7 @@ namespace CompiledAvaloniaXaml
             }.Named(name, serviceProvider);
         }
 
-        /// <summary>A border in the templated parent's background, border brush and border thickness around the child.</summary>
+        /// <summary>A border in the templated parent's background, border brush, border thickness and corner radius around the child.</summary>
         public static Border TemplatedBorder(string name, IServiceProvider serviceProvider, Control child)
         {
             return new Border
@@ -65,6 +65,7 @@ namespace CompiledAvaloniaXaml
                 [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
                 [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
                 [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
+                [!Border.CornerRadiusProperty] = new TemplateBinding(TemplatedControl.CornerRadiusProperty),
             }.Named(name, serviceProvider);
         }
 

@@ -27,6 +27,12 @@ namespace Avalonia.ExtendedToolkit
             // Buttons
 
             // Menus, headers, windows, busy indicator
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ButtonStyle.xaml"] = DefaultControlStyles.PopulateButtonStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ListBoxStyle.xaml"] = DefaultControlStyles.PopulateListBoxStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ToggleButtonStyle.xaml"] = DefaultControlStyles.PopulateHamburgerToggleStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/MetroHeader.xaml"] = DefaultControlStyles.PopulateMetroHeaderStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/MetroWindow%20_old.xaml"] = DefaultControlStyles.PopulateMetroWindowStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/BusyIndicator.xaml"] = DefaultControlStyles.PopulateStyles,
 
             // Window commands, underline, wizard, fonts
 

@@ -1,3 +1,4 @@
+using System;
 using Avalonia.Controls;
 using Avalonia.Controls.Templates;
 using Avalonia.Media;
@@ -87,5 +88,8 @@ namespace Avalonia.ExtendedToolkit.Controls
             get => GetValue(TitleBarHeightProperty);
             set => SetValue(TitleBarHeightProperty, value);
         }
+
+        /// <summary>Window keys its styles by typeof(Window); the MetroWindow styles select MetroWindow.</summary>
+        protected override Type StyleKeyOverride => typeof(MetroWindow);
     }
 }

@@ -71,7 +71,7 @@ namespace CompiledAvaloniaXaml
         public static Styles CreateDeferredToggleStyles(IServiceProvider serviceProvider)
         {
             var styles = new Styles();
-            PopulateDeferredToggleStyles(serviceProvider, styles);
+            PopulateHamburgerToggleStyles(serviceProvider, styles);
             return styles;
         }
 
@@ -113,7 +113,7 @@ namespace CompiledAvaloniaXaml
         public static Styles CreateDeferredHeaderStyles(IServiceProvider serviceProvider)
         {
             var styles = new Styles();
-            PopulateDeferredHeaderStyles(serviceProvider, styles);
+            PopulateMetroHeaderStyles(serviceProvider, styles);
             return styles;
         }
 
@@ -132,7 +132,7 @@ namespace CompiledAvaloniaXaml
             windowStyle.Setters.Add(new Setter(TemplatedControl.FontSizeProperty, new DynamicResourceExtension("FontSizeNormal")));
             windowStyle.Setters.Add(new Setter(TemplatedControl.FontFamilyProperty, new TemplateBinding(TemplatedControl.FontFamilyProperty).ProvideValue()));
             windowStyle.Setters.Add(new Setter(MetroWindow.FlyoutOverlayBrushProperty, new DynamicResourceExtension("MetroWindow.FlyoutOverlayBrush")));
-            windowStyle.Setters.Add(new Setter(Window.HasSystemDecorationsProperty, false));
+            windowStyle.Setters.Add(new Setter(Window.SystemDecorationsProperty, SystemDecorations.None));
             windowStyle.Setters.Add(new Setter(TemplatedControl.BorderThicknessProperty, Thickness.Parse("1")));
             windowStyle.Setters.Add(new Setter(TemplatedControl.TemplateProperty, new ControlTemplate
             {

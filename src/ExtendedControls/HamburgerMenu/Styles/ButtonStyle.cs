@@ -79,7 +79,7 @@ namespace CompiledAvaloniaXaml
 
             Style pointerOverPresenterStyle = new Style(x => x.OfType<Button>().Class("HamburgerMenu")
                 .Class(":pointerover").Template().OfType<ContentPresenter>());
-            BindingExtension selectionIndicatorBinding = new BindingExtension
+            ReflectionBindingExtension selectionIndicatorBinding = new ReflectionBindingExtension
             {
                 RelativeSource = new RelativeSource(RelativeSourceMode.FindAncestor)
                 {
@@ -118,14 +118,14 @@ namespace CompiledAvaloniaXaml
         public static Styles CreateSecondaryStyles(IServiceProvider serviceProvider)
         {
             Styles styles = new Styles();
-            PopulateSecondaryStyles(serviceProvider, styles);
+            PopulateButtonStyles(serviceProvider, styles);
             return styles;
         }
 
         public static Styles CreateTertiaryStyles(IServiceProvider serviceProvider)
         {
             Styles styles = new Styles();
-            PopulateTertiaryStyles(serviceProvider, styles);
+            PopulateListBoxStyles(serviceProvider, styles);
             return styles;
         }
 

@@ -26,7 +26,7 @@ namespace CompiledAvaloniaXaml
             ;
             context.ProvideTargetProperty = null;
             context.PopParent();
-            global::Avalonia.Styling.ISetter setter = fillSetter;
+            global::Avalonia.Styling.SetterBase setter = fillSetter;
             overlayStyle.Setters.Add(setter);
             setter = new global::Avalonia.Styling.Setter()
             {Property = global::Avalonia.Visual.OpacityProperty,Value = 0.700000,}
@@ -211,7 +211,7 @@ namespace CompiledAvaloniaXaml
         public static global::Avalonia.Styling.Styles CreateAlternateStyles(global::System.IServiceProvider serviceProvider)
         {
             var styles =new global::Avalonia.Styling.Styles();
-            PopulateAlternateStyles(serviceProvider, styles);
+            PopulateStyles(serviceProvider, styles);
             return styles;
         }
     }

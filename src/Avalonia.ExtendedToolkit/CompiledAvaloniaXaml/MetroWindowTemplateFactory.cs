@@ -1,0 +1,51 @@
+using System;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Controls.Presenters;
+using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Shapes;
+using Avalonia.Data;
+using Avalonia.ExtendedToolkit.Controls;
+
+namespace CompiledAvaloniaXaml
+{
+    /// <summary>The old MetroWindow template: the transparency fallback, then the bordered background holding
+    /// the visual layer manager with PART_ContentPresenter and the (hidden) flyout overlay.</summary>
+    internal static class MetroWindowTemplateFactory
+    {
+        public static object Build(IServiceProvider serviceProvider)
+        {
+            var content = new ContentPresenter
+            {
+                [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
+                [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
+                [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
+                [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
+                [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
+            }.Named("PART_ContentPresenter", serviceProvider);
+            var flyoutModal = new Rectangle
+            {
+                IsVisible = false,
+                [!Shape.FillProperty] = new TemplateBinding(MetroWindow.FlyoutOverlayBrushProperty),
+            }.Named("PART_FlyoutModal", serviceProvider);
+            var layers = new VisualLayerManager
+            {
+                Child = new Panel { Children = { content, flyoutModal } }.Named("PART_WindowContent", serviceProvider),
+            }.Named("PART_VisualLayerManager", serviceProvider);
+            return new Panel
+            {
+                Children =
+                {
+                    new Border { IsHitTestVisible = false }.Named("PART_TransparencyFallback", serviceProvider),
+                    new Border
+                    {
+                        Child = layers,
+                        [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
+                        [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
+                        [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
+                    }.Named("PART_Border", serviceProvider),
+                },
+            }.Named("PART_Root", serviceProvider);
+        }
+    }
+}

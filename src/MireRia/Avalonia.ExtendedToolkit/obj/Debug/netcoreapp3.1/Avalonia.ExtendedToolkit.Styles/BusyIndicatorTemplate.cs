@@ -1,0 +1,69 @@
+using System;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Controls.Presenters;
+using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Shapes;
+using Avalonia.Data;
+using Avalonia.Data.Converters;
+using Avalonia.ExtendedToolkit.Controls;
+using Avalonia.Input;
+using Avalonia.Layout;
+using Avalonia.Markup.Xaml.MarkupExtensions;
+
+namespace CompiledAvaloniaXaml
+{
+    internal partial class DefaultControlStyles
+    {
+        /// <summary>The static XML namespace provider of BusyIndicator.xaml.</summary>
+        internal sealed class SharedServices : XmlNamespaceInfoProvider
+        {
+            public static readonly SharedServices Singleton = new SharedServices();
+        }
+
+        /// <summary>The BusyIndicator template: the content, and over it the overlay and a centred box with the
+        /// busy content and a progress bar (half the indicator's width, by the set's ProgressBarWidthConverter);
+        /// the IsContentVisible styles switch the named parts.</summary>
+        internal static class TemplateFactory
+        {
+            public static object Build(IServiceProvider serviceProvider)
+            {
+                var content = new ContentPresenter
+                {
+                    [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
+                    [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
+                    [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
+                    [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
+                    [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
+                }.Named("content", serviceProvider);
+                content.SetValue(InputElement.IsEnabledProperty, true, BindingPriority.Template);
+                var overlay = new Rectangle { Classes = { "overlay" } }.Named("overlay", serviceProvider);
+                overlay.SetValue(Visual.IsVisibleProperty, false, BindingPriority.Template);
+                var busyContent = new ContentPresenter
+                {
+                    HorizontalAlignment = HorizontalAlignment.Center,
+                    Margin = new Thickness(8),
+                    [!ContentPresenter.ContentProperty] = new TemplateBinding(BusyIndicator.BusyContentProperty),
+                }.Named("busycontent", serviceProvider);
+                busyContent.SetValue(Visual.IsVisibleProperty, false, BindingPriority.Template);
+                var widthConverter = (IValueConverter)new StaticResourceExtension("ProgressBarWidthConverter").ProvideValue(serviceProvider);
+                var progress = new ProgressBar
+                {
+                    Classes = { "progress" },
+                    [!Layoutable.WidthProperty] = TemplateParts.TemplatedParent("Bounds.Width", widthConverter),
+                }.Named("progress", serviceProvider);
+                var box = new Border
+                {
+                    HorizontalAlignment = HorizontalAlignment.Center,
+                    VerticalAlignment = VerticalAlignment.Center,
+                    Child = new StackPanel { Children = { busyContent, progress } }.Named("busyPanel", serviceProvider),
+                    [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
+                    [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
+                    [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
+                    [!Visual.IsVisibleProperty] = new TemplateBinding(BusyIndicator.IsContentVisibleProperty),
+                }.Named("busyBox", serviceProvider);
+                return new Grid { Children = { content, overlay, box } }.Named("root", serviceProvider);
+            }
+        }
+    }
+}

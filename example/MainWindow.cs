@@ -22,6 +22,7 @@ namespace Avalonia.ExtendedToolkit.Example
                         // ButtonSamples
 
                         // MenuSamples
+                        MenuSamples.Create(),
 
                         // WindowCommandSamples
 

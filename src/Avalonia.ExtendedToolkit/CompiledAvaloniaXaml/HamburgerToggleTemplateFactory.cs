@@ -1,11 +1,20 @@
 using System;
+using Avalonia.Controls;
+using Avalonia.Controls.Primitives;
+using Avalonia.Data;
 
 namespace CompiledAvaloniaXaml
 {
-    /// <summary>The ToggleButton.HamburgerMenu template: Border#contentBorder, which takes the menu's
-    /// selection indicator on :pointerover, holding PART_ContentPresenter (cleared on :checked / :pressed).</summary>
+    /// <summary>The ToggleButton.HamburgerMenu template: Border#contentBorder (by default the toggle's brushes;
+    /// the menu's selection indicator on :pointerover) holding PART_ContentPresenter (cleared on :checked / :pressed).</summary>
     internal static class HamburgerToggleTemplateFactory
     {
-        public static object Build(IServiceProvider serviceProvider) => ButtonTemplateFactory.Build(serviceProvider, "contentBorder");
+        public static object Build(IServiceProvider serviceProvider)
+        {
+            var border = ButtonTemplateFactory.Build(serviceProvider, "contentBorder");
+            border[!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty);
+            border[!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty);
+            return border;
+        }
     }
 }

@@ -3,16 +3,24 @@ using Avalonia.Controls;
 using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Data;
+using Avalonia.Markup.Xaml.MarkupExtensions;
 
 namespace CompiledAvaloniaXaml
 {
-    /// <summary>The Button.HamburgerMenu template: a named border holding PART_ContentPresenter, whose
-    /// background the :pressed / :pointerover styles set.</summary>
+    /// <summary>The Button.HamburgerMenu template: Border#Border (by default the set's NormalBrush and
+    /// NormalBorderBrush; the state styles change them) holding PART_ContentPresenter, whose background
+    /// the :pressed / :pointerover styles set.</summary>
     internal static class ButtonTemplateFactory
     {
-        public static object Build(IServiceProvider serviceProvider) => Build(serviceProvider, "Border");
+        public static object Build(IServiceProvider serviceProvider)
+        {
+            var border = Build(serviceProvider, "Border");
+            border.SetValue(Border.BackgroundProperty, new StaticResourceExtension("NormalBrush").ProvideValue(serviceProvider), BindingPriority.Template);
+            border.SetValue(Border.BorderBrushProperty, new StaticResourceExtension("NormalBorderBrush").ProvideValue(serviceProvider), BindingPriority.Template);
+            return border;
+        }
 
-        /// <summary>The border, named as the style's selectors name it, and its presenter.</summary>
+        /// <summary>The border, named as the style's selectors name it, and its presenter; the caller gives the border its brushes.</summary>
         public static Border Build(IServiceProvider serviceProvider, string borderName)
         {
             var presenter = new ContentPresenter
@@ -26,8 +34,6 @@ namespace CompiledAvaloniaXaml
             return new Border
             {
                 Child = presenter,
-                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
                 [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
             }.Named(borderName, serviceProvider);
         }

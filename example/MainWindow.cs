@@ -23,6 +23,7 @@ namespace Avalonia.ExtendedToolkit.Example
                         ButtonSamples.Create(),
 
                         // MenuSamples
+                        MenuSamples.Create(),
 
                         // WindowCommandSamples
 

@@ -1,8 +1,5 @@
 using Avalonia.Controls;
-using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
-using Avalonia.Controls.Templates;
-using Avalonia.Data;
 using Avalonia.ExtendedToolkit.Controls;
 using Avalonia.Media;
 
@@ -16,12 +13,6 @@ namespace Avalonia.ExtendedToolkit.Example
         public static Control Create() => MainWindow.Section("HamburgerMenu, MetroHeader, BusyIndicator",
             new HamburgerMenu
             {
-                // No style set templates the menu itself: a plain presenter shows its content.
-                Template = new FuncControlTemplate((_, _) => new ContentPresenter
-                {
-                    Name = "PART_ContentPresenter",
-                    [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
-                }),
                 SelectionIndicatorColor = Brushes.SteelBlue,
                 Content = new StackPanel
                 {

@@ -3,8 +3,6 @@ using Avalonia.Controls;
 using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Shapes;
-using Avalonia.Controls.Templates;
-using Avalonia.Data;
 using Avalonia.ExtendedToolkit.Controls;
 using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
@@ -18,14 +16,8 @@ namespace Avalonia.ExtendedToolkit.Tests
     {
         private const string ExtendedControls = "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/";
 
-        /// <summary>A HamburgerMenu around the control; no style set templates the menu itself, so it gets a plain presenter.</summary>
         private static HamburgerMenu Menu(Control content) => new HamburgerMenu
         {
-            Template = new FuncControlTemplate((_, _) => new ContentPresenter
-            {
-                Name = "PART_ContentPresenter",
-                [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
-            }),
             SelectionIndicatorColor = Brushes.Red,
             Content = content,
         };

@@ -1,0 +1,11 @@
+namespace Avalonia.Controlz.Controls
+{
+    /// <summary>Where a SliderEx shows its tick bars.</summary>
+    public enum TickPlacement
+    {
+        None,
+        TopLeft,
+        BottomRight,
+        Both,
+    }
+}

@@ -31,6 +31,11 @@ namespace Avalonia.ExtendedToolkit
             // Window commands, underline, wizard, fonts
 
             // Ranges
+            [DefaultControls + "Controls.Slider.xaml"] = DefaultControlStyles.Populate2,
+            [DefaultControls + "Controls.SliderEx.xaml"] = DefaultControlStyles.PopulateStyles7,
+            [DefaultControls + "Controls.StatusBar.xaml"] = DefaultControlStyles.PopulateStatusBarStyles,
+            [DefaultControls + "Controls.ProgressBar.xaml"] = DefaultControlStyles.PopulateProgressBarStyles,
+            [DefaultControls + "Controls.RadioButton.xaml"] = DefaultControlStyles.PopulateRadioButtonStyles,
 
             // Lists, tabs, trees, calendar, expander
         };

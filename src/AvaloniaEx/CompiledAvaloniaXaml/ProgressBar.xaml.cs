@@ -24,7 +24,7 @@ namespace CompiledAvaloniaXaml
         public static Styles CreateControlStyles3(IServiceProvider serviceProvider)
         {
             Styles styles = new Styles();
-            ApplyStyles(serviceProvider, styles);
+            PopulateProgressBarStyles(serviceProvider, styles);
             return styles;
         }
 
@@ -279,7 +279,7 @@ namespace CompiledAvaloniaXaml
             Setter pointerOverStrokeSetter = new Setter();
             context.PushParent(pointerOverStrokeSetter);
             pointerOverStrokeSetter.Property = Shape.StrokeProperty;
-            BindingExtension mouseOverBinding = new BindingExtension();
+            ReflectionBindingExtension mouseOverBinding = new ReflectionBindingExtension();
             context.PushParent(mouseOverBinding);
             RelativeSourceExtension mouseOverRelativeSource = new RelativeSourceExtension(RelativeSourceMode.TemplatedParent);
             context.ProvideTargetProperty = "RelativeSource";
@@ -327,7 +327,7 @@ namespace CompiledAvaloniaXaml
             Setter focusedStrokeSetter = new Setter();
             context.PushParent(focusedStrokeSetter);
             focusedStrokeSetter.Property = Shape.StrokeProperty;
-            BindingExtension focusBinding = new BindingExtension();
+            ReflectionBindingExtension focusBinding = new ReflectionBindingExtension();
             context.PushParent(focusBinding);
             RelativeSourceExtension focusRelativeSource = new RelativeSourceExtension(RelativeSourceMode.TemplatedParent);
             context.ProvideTargetProperty = "RelativeSource";

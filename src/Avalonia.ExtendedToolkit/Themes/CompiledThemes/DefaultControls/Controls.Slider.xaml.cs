@@ -82,7 +82,7 @@ namespace CompiledAvaloniaXaml
                 new Setter(RangeBase.MaximumProperty, 100.0),
                 new Setter(RangeBase.MinimumProperty, 0.0)));
 
-            var horizontal = slider.Class(":horizontal");
+            var horizontal = slider.PropertyEquals(Slider.OrientationProperty, Orientation.Horizontal);
 
             styles.Add(CreateSliderStyle(
                 horizontal,
@@ -182,7 +182,7 @@ namespace CompiledAvaloniaXaml
                 new Setter(TemplatedControl.ForegroundProperty, BindToTemplatedSlider(context, "(Controls:SliderHelper.TrackFillDisabledBrush)"))));
 
             styles.Add(CreateSliderStyle(
-                slider.Class(":vertical"),
+                slider.PropertyEquals(Slider.OrientationProperty, Orientation.Vertical),
                 new Setter(Layoutable.MinWidthProperty, 20.0),
                 new Setter(Layoutable.MinHeightProperty, 40.0),
                 new Setter(TemplatedControl.TemplateProperty, CreateSliderTemplate(VerticalSliderBodyTemplate.Build, context))));
@@ -230,7 +230,7 @@ namespace CompiledAvaloniaXaml
                 verticalIncreasePressed,
                 new Setter(TemplatedControl.ForegroundProperty, BindToTemplatedSlider(context, "(Controls:SliderHelper.TrackFillPressedBrush)"))));
 
-            var verticalDragging = vertical.Template().OfType(typeof(MetroThumb)).PropertyEquals(MetroThumb.IsDraggingProperty, true).Name("VerticalThumb");
+            var verticalDragging = vertical.Template().OfType(typeof(MetroThumb)).Name("VerticalThumb").PropertyEquals(MetroThumb.IsDraggingProperty, true);
 
             styles.Add(CreateSliderStyle(
                 verticalDragging,
@@ -262,7 +262,7 @@ namespace CompiledAvaloniaXaml
             context.AvaloniaNameScope.Complete();
         }
 
-        private static Style CreateSliderStyle(Selector selector, params ISetter[] setters)
+        private static Style CreateSliderStyle(Selector selector, params SetterBase[] setters)
         {
             var style = new Style { Selector = selector };
             foreach (var setter in setters)
@@ -283,7 +283,7 @@ namespace CompiledAvaloniaXaml
 
         private static Binding BindToTemplatedSlider(IServiceProvider context, string path)
         {
-            return new BindingExtension
+            return new ReflectionBindingExtension
             {
                 RelativeSource = new RelativeSource(RelativeSourceMode.TemplatedParent),
                 Path = path

@@ -69,7 +69,7 @@ namespace CompiledAvaloniaXaml
             sliderStyle.Setters.Add(new Setter(RangeBase.MinimumProperty, 0d));
             EndSliderStyle(context, styles, sliderStyle);
 
-            Selector horizontal = Selectors.Class(sliderEx, ":horizontal");
+            Selector horizontal = Selectors.PropertyEquals(sliderEx, Slider.OrientationProperty, Orientation.Horizontal);
             Style horizontalStyle = BeginSliderStyle(context, horizontal);
             horizontalStyle.Setters.Add(new Setter(Layoutable.MinWidthProperty, 40d));
             horizontalStyle.Setters.Add(new Setter(Layoutable.MinHeightProperty, 20d));
@@ -112,7 +112,7 @@ namespace CompiledAvaloniaXaml
             AddSliderTickStyle(styles, horizontal, TickPlacement.Both, "BottomTick");
             AddSliderTickStyle(styles, horizontal, TickPlacement.Both, "TopTick");
 
-            Selector vertical = Selectors.Class(sliderEx, ":vertical");
+            Selector vertical = Selectors.PropertyEquals(sliderEx, Slider.OrientationProperty, Orientation.Vertical);
             Style verticalStyle = BeginSliderStyle(context, vertical);
             verticalStyle.Setters.Add(new Setter(Layoutable.MinWidthProperty, 20d));
             verticalStyle.Setters.Add(new Setter(Layoutable.MinHeightProperty, 40d));
@@ -134,7 +134,7 @@ namespace CompiledAvaloniaXaml
             AddSliderBindingStyle(context, styles, SliderDescendantPart(verticalIncreasePressed, typeof(RepeatButton), "PART_DecreaseButton"), TemplatedControl.ForegroundProperty, "(Controls:SliderHelper.TrackValueFillPressedBrush)");
             AddSliderBindingStyle(context, styles, verticalIncreasePressed, TemplatedControl.ForegroundProperty, "(Controls:SliderHelper.TrackFillPressedBrush)");
 
-            Selector verticalDragging = Selectors.Name(Selectors.PropertyEquals(Selectors.OfType(Selectors.Template(vertical), typeof(MetroThumb)), MetroThumb.IsDraggingProperty, true), "VerticalThumb");
+            Selector verticalDragging = Selectors.PropertyEquals(Selectors.Name(Selectors.OfType(Selectors.Template(vertical), typeof(MetroThumb)), "VerticalThumb"), MetroThumb.IsDraggingProperty, true);
             AddSliderBindingStyle(context, styles, verticalDragging, TemplatedControl.BackgroundProperty, "(Controls:SliderHelper.ThumbFillPressedBrush)");
             AddSliderBindingStyle(context, styles, SliderDescendantPart(verticalDragging, typeof(RepeatButton), "PART_DecreaseButton"), TemplatedControl.ForegroundProperty, "(Controls:SliderHelper.TrackValueFillPressedBrush)");
             AddSliderBindingStyle(context, styles, SliderDescendantPart(verticalDragging, typeof(RepeatButton), "PART_IncreaseButton"), TemplatedControl.ForegroundProperty, "(Controls:SliderHelper.TrackFillPressedBrush)");
@@ -234,7 +234,7 @@ namespace CompiledAvaloniaXaml
             Setter setter = new Setter();
             context.PushParent(setter);
             setter.Property = property;
-            BindingExtension binding = new BindingExtension();
+            ReflectionBindingExtension binding = new ReflectionBindingExtension();
             context.PushParent(binding);
             RelativeSourceExtension relativeSource = new RelativeSourceExtension(RelativeSourceMode.TemplatedParent);
             context.ProvideTargetProperty = "RelativeSource";

@@ -26,6 +26,7 @@ namespace Avalonia.ExtendedToolkit.Example
                         // WindowCommandSamples
 
                         // RangeSamples
+                        RangeSamples.Create(),
 
                         // ListSamples
                     },

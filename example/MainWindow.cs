@@ -28,6 +28,7 @@ namespace Avalonia.ExtendedToolkit.Example
                         // WindowCommandSamples
 
                         // RangeSamples
+                        RangeSamples.Create(),
 
                         // ListSamples
                     },

@@ -29,6 +29,11 @@ namespace Avalonia.ExtendedToolkit
             // Menus, headers, windows, busy indicator
 
             // Window commands, underline, wizard, fonts
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/WindowCommands.xaml"] = DefaultControlStyles.BuildWindowCommandsStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/Underline.xaml"] = DefaultControlStyles.BuildUnderlineStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/WindowButtonCommands.xaml"] = DefaultControlStyles.BuildWindowButtonCommandsStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/Wizard.xaml"] = DefaultControlStyles.PopulateWizardStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/Fonts.xaml"] = DefaultControlStyles.PopulateFontStyles,
 
             // Ranges
 

@@ -184,35 +184,35 @@ namespace CompiledAvaloniaXaml
         public static Avalonia.Styling.Styles CreateSecondaryStyles2(System.IServiceProvider d)
         {
             var self = new Avalonia.Styling.Styles();
-            ads(d, self);
+            PopulateWizardStyles(d, self);
             return self;
         }
 
         public static Avalonia.Styling.Styles CreateTertiaryStyles2(System.IServiceProvider d)
         {
             var self = new Avalonia.Styling.Styles();
-            adu(d, self);
+            PopulateWizardStyles(d, self);
             return self;
         }
 
         public static Avalonia.Styling.Styles CreateQuaternaryStyles(System.IServiceProvider d)
         {
             var self = new Avalonia.Styling.Styles();
-            adw(d, self);
+            PopulateWizardStyles(d, self);
             return self;
         }
 
         public static Avalonia.Styling.Styles CreateQuinaryStyles(System.IServiceProvider d)
         {
             var self = new Avalonia.Styling.Styles();
-            ady(d, self);
+            PopulateWizardStyles(d, self);
             return self;
         }
 
         public static Avalonia.Styling.Styles CreateSenaryStyles(System.IServiceProvider d)
         {
             var self = new Avalonia.Styling.Styles();
-            aea(d, self);
+            PopulateWizardStyles(d, self);
             return self;
         }
 

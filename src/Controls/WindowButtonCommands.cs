@@ -1,0 +1,99 @@
+using Avalonia.Controls;
+using Avalonia.Styling;
+
+namespace Avalonia.ExtendedToolkit.Controls
+{
+    /// <summary>The minimise, maximise/restore and close buttons of a window.</summary>
+    public class WindowButtonCommands : ContentControl
+    {
+        public static readonly StyledProperty<Style> DarkCloseButtonStyleProperty =
+            AvaloniaProperty.Register<WindowButtonCommands, Style>(nameof(DarkCloseButtonStyle));
+
+        public static readonly StyledProperty<Style> DarkMaxButtonStyleProperty =
+            AvaloniaProperty.Register<WindowButtonCommands, Style>(nameof(DarkMaxButtonStyle));
+
+        public static readonly StyledProperty<Style> DarkMinButtonStyleProperty =
+            AvaloniaProperty.Register<WindowButtonCommands, Style>(nameof(DarkMinButtonStyle));
+
+        public static readonly StyledProperty<Style> LightCloseButtonStyleProperty =
+            AvaloniaProperty.Register<WindowButtonCommands, Style>(nameof(LightCloseButtonStyle));
+
+        public static readonly StyledProperty<Style> LightMaxButtonStyleProperty =
+            AvaloniaProperty.Register<WindowButtonCommands, Style>(nameof(LightMaxButtonStyle));
+
+        public static readonly StyledProperty<Style> LightMinButtonStyleProperty =
+            AvaloniaProperty.Register<WindowButtonCommands, Style>(nameof(LightMinButtonStyle));
+
+        public static readonly StyledProperty<bool> IsCloseButtonEnabledProperty =
+            AvaloniaProperty.Register<WindowButtonCommands, bool>(nameof(IsCloseButtonEnabled), true);
+
+        public static readonly StyledProperty<bool> IsAnyDialogOpenProperty =
+            AvaloniaProperty.Register<WindowButtonCommands, bool>(nameof(IsAnyDialogOpen));
+
+        public static readonly StyledProperty<bool> IsCloseButtonEnabledWithDialogProperty =
+            AvaloniaProperty.Register<WindowButtonCommands, bool>(nameof(IsCloseButtonEnabledWithDialog), true);
+
+        public static readonly StyledProperty<WindowState> WindowStateProperty =
+            AvaloniaProperty.Register<WindowButtonCommands, WindowState>(nameof(WindowState));
+
+        public Style DarkCloseButtonStyle
+        {
+            get => GetValue(DarkCloseButtonStyleProperty);
+            set => SetValue(DarkCloseButtonStyleProperty, value);
+        }
+
+        public Style DarkMaxButtonStyle
+        {
+            get => GetValue(DarkMaxButtonStyleProperty);
+            set => SetValue(DarkMaxButtonStyleProperty, value);
+        }
+
+        public Style DarkMinButtonStyle
+        {
+            get => GetValue(DarkMinButtonStyleProperty);
+            set => SetValue(DarkMinButtonStyleProperty, value);
+        }
+
+        public Style LightCloseButtonStyle
+        {
+            get => GetValue(LightCloseButtonStyleProperty);
+            set => SetValue(LightCloseButtonStyleProperty, value);
+        }
+
+        public Style LightMaxButtonStyle
+        {
+            get => GetValue(LightMaxButtonStyleProperty);
+            set => SetValue(LightMaxButtonStyleProperty, value);
+        }
+
+        public Style LightMinButtonStyle
+        {
+            get => GetValue(LightMinButtonStyleProperty);
+            set => SetValue(LightMinButtonStyleProperty, value);
+        }
+
+        public bool IsCloseButtonEnabled
+        {
+            get => GetValue(IsCloseButtonEnabledProperty);
+            set => SetValue(IsCloseButtonEnabledProperty, value);
+        }
+
+        public bool IsAnyDialogOpen
+        {
+            get => GetValue(IsAnyDialogOpenProperty);
+            set => SetValue(IsAnyDialogOpenProperty, value);
+        }
+
+        public bool IsCloseButtonEnabledWithDialog
+        {
+            get => GetValue(IsCloseButtonEnabledWithDialogProperty);
+            set => SetValue(IsCloseButtonEnabledWithDialogProperty, value);
+        }
+
+        public WindowState WindowState
+        {
+            get => GetValue(WindowStateProperty);
+            set => SetValue(WindowStateProperty, value);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using Avalonia.Controls;
+using Avalonia.Controls.Presenters;
+using Avalonia.Controls.Primitives;
+using Avalonia.Data;
+
+namespace CompiledAvaloniaXaml
+{
+    /// <summary>The Wizard template: its pages, in its items panel, inside its border.</summary>
+    internal static class jh
+    {
+        public static object Build(IServiceProvider serviceProvider)
+        {
+            var items = new ItemsPresenter
+            {
+                [!ItemsPresenter.ItemsPanelProperty] = new TemplateBinding(ItemsControl.ItemsPanelProperty),
+            }.Named("PART_ItemsPresenter", serviceProvider);
+            return new Border
+            {
+                Child = items,
+                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
+                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
+                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
+            }.Named("PART_Border", serviceProvider);
+        }
+    }
+}

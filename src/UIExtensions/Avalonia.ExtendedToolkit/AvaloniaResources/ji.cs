@@ -1,0 +1,39 @@
+using System;
+using Avalonia.Controls;
+using Avalonia.Controls.Presenters;
+using Avalonia.Controls.Primitives;
+using Avalonia.Data;
+
+namespace CompiledAvaloniaXaml
+{
+    /// <summary>The Blank WizardPage template: the page's content inside its border.</summary>
+    internal static class ji
+    {
+        public static object Build(IServiceProvider serviceProvider) => PageBorder(Content(serviceProvider), serviceProvider);
+
+        /// <summary>The page's content, as every WizardPage template shows it.</summary>
+        public static ContentPresenter Content(IServiceProvider serviceProvider)
+        {
+            return new ContentPresenter
+            {
+                [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
+                [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
+                [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
+                [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
+                [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
+            }.Named("PART_ContentPresenter", serviceProvider);
+        }
+
+        /// <summary>The page's border (background, border brush and thickness) around the given child.</summary>
+        public static Border PageBorder(Control child, IServiceProvider serviceProvider)
+        {
+            return new Border
+            {
+                Child = child,
+                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
+                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
+                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
+            }.Named("PART_Border", serviceProvider);
+        }
+    }
+}

@@ -1,3 +1,4 @@
+using System;
 using Avalonia.Controls;
 using Avalonia.Controls.Templates;
 using Avalonia.Media;
@@ -7,6 +8,9 @@ namespace Avalonia.ExtendedToolkit.Controls
     /// <summary>A window drawn by the library's style: its own title bar, title template and brushes.</summary>
     public class MetroWindow : Window
     {
+        /// <summary>Its own type, as for every library control (Window would answer Window), so the MetroWindow styles match it.</summary>
+        protected override Type StyleKeyOverride => typeof(MetroWindow);
+
         public static readonly StyledProperty<IBrush> FlyoutOverlayBrushProperty =
             AvaloniaProperty.Register<MetroWindow, IBrush>(nameof(FlyoutOverlayBrush));
 

@@ -24,6 +24,7 @@ namespace Avalonia.ExtendedToolkit.Example
                         // MenuSamples
 
                         // WindowCommandSamples
+                        WindowCommandSamples.Create(),
 
                         // RangeSamples
 

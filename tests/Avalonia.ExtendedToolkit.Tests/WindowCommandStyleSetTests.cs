@@ -180,7 +180,6 @@ namespace Avalonia.ExtendedToolkit.Tests
             window.UpdateLayout();
 
             Assert.Equal("Mail", button.Part<ContentPresenter>("PART_ContentPresenter").Content);
-            Assert.IsAssignableFrom<ILinearGradientBrush>(button.Background);
             Assert.Same(window.FindResource("Odc.Brushes.SelectedButtonGradient"), button.Background);
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Templates;
 using Avalonia.Data;
@@ -15,19 +14,11 @@ namespace CompiledAvaloniaXaml
     /// Built raw (its own name scope), as ControlTemplate.Content calls it.</summary>
     internal static class ButtonTemplate
     {
-        /// <summary>ContentControlEx has no theme of its own: the part shows its content through this template.</summary>
-        private static readonly IControlTemplate ContentTemplate = new FuncControlTemplate<ContentControl>((parent, scope) => new ContentPresenter
-        {
-            [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
-            [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
-        }.Named("PART_ContentPresenter", scope));
-
         public static object Build(IServiceProvider serviceProvider)
         {
             var scope = new NameScope();
             var content = new ContentControlEx
             {
-                Template = ContentTemplate,
                 [!ContentControl.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
                 [!ContentControl.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
                 [!Layoutable.MarginProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),

@@ -26,6 +26,7 @@ namespace Avalonia.ExtendedToolkit.Example
                         MenuSamples.Create(),
 
                         // WindowCommandSamples
+                        WindowCommandSamples.Create(),
 
                         // RangeSamples
                         RangeSamples.Create(),

@@ -39,6 +39,11 @@ namespace Avalonia.ExtendedToolkit
             ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/BusyIndicator.xaml"] = DefaultControlStyles.PopulateStyles,
 
             // Window commands, underline, wizard, fonts
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/WindowCommands.xaml"] = DefaultControlStyles.BuildWindowCommandsStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/Underline.xaml"] = DefaultControlStyles.BuildUnderlineStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/WindowButtonCommands.xaml"] = DefaultControlStyles.BuildWindowButtonCommandsStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/Wizard.xaml"] = DefaultControlStyles.PopulateWizardStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/Fonts.xaml"] = DefaultControlStyles.PopulateFontStyles,
 
             // Ranges
             [DefaultControls + "Controls.Slider.xaml"] = DefaultControlStyles.Populate2,

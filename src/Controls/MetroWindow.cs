@@ -8,6 +8,9 @@ namespace Avalonia.ExtendedToolkit.Controls
     /// <summary>A window drawn by the library's style: its own title bar, title template and brushes.</summary>
     public class MetroWindow : Window
     {
+        /// <summary>Its own type, as for every library control (Window would answer Window), so the MetroWindow styles match it.</summary>
+        protected override Type StyleKeyOverride => typeof(MetroWindow);
+
         public static readonly StyledProperty<IBrush> FlyoutOverlayBrushProperty =
             AvaloniaProperty.Register<MetroWindow, IBrush>(nameof(FlyoutOverlayBrush));
 
@@ -88,8 +91,5 @@ namespace Avalonia.ExtendedToolkit.Controls
             get => GetValue(TitleBarHeightProperty);
             set => SetValue(TitleBarHeightProperty, value);
         }
-
-        /// <summary>Window keys its styles by typeof(Window); the MetroWindow styles select MetroWindow.</summary>
-        protected override Type StyleKeyOverride => typeof(MetroWindow);
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Globalization;
 using Avalonia;
 using Avalonia.Controls;
+using Avalonia.Controls.Presenters;
+using Avalonia.Controls.Primitives;
 using Avalonia.Data;
 using Avalonia.Data.Converters;
 using Avalonia.ExtendedToolkit.Controls;
@@ -39,6 +41,31 @@ namespace CompiledAvaloniaXaml
             control.Name = name;
             scope?.Register(name, control);
             return control;
+        }
+
+        /// <summary>A presenter of the templated parent's content and content template, in its padding and content alignments.</summary>
+        public static ContentPresenter TemplatedContentPresenter(string name, IServiceProvider serviceProvider)
+        {
+            return new ContentPresenter
+            {
+                [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
+                [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
+                [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
+                [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
+                [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
+            }.Named(name, serviceProvider);
+        }
+
+        /// <summary>A border in the templated parent's background, border brush and border thickness around the child.</summary>
+        public static Border TemplatedBorder(string name, IServiceProvider serviceProvider, Control child)
+        {
+            return new Border
+            {
+                Child = child,
+                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
+                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
+                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
+            }.Named(name, serviceProvider);
         }
 
         /// <summary>A binding to a property of the templated parent, by path.</summary>

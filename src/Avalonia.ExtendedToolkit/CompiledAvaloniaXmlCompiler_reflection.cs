@@ -187,7 +187,7 @@ namespace CompiledAvaloniaXaml
                 Setters =
                 {
                     new Setter(Border.BackgroundProperty,
-                        ItemHelperBinding(RelativeSourceMode.Self, "(Controls:ItemHelper.DisabledBackgroundBrush)"))
+                        ItemHelperBinding(RelativeSourceMode.TemplatedParent, "(Controls:ItemHelper.DisabledBackgroundBrush)"))
                 }
             });
 
@@ -206,7 +206,7 @@ namespace CompiledAvaloniaXaml
                 Setters =
                 {
                     new Setter(Border.BackgroundProperty,
-                        ItemHelperBinding(RelativeSourceMode.Self, "(Controls:ItemHelper.DisabledSelectedBackgroundBrush)"))
+                        ItemHelperBinding(RelativeSourceMode.TemplatedParent, "(Controls:ItemHelper.DisabledSelectedBackgroundBrush)"))
                 }
             });
 

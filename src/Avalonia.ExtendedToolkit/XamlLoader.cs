@@ -33,6 +33,14 @@ namespace Avalonia.ExtendedToolkit
             // Ranges
 
             // Lists, tabs, trees, calendar, expander
+            [DefaultControls + "Controls.TreeView.xaml"] = DefaultControlStyles.ApplyTreeViewStyles,
+            [DefaultControls + "Controls.TabControl.xaml"] = DefaultControlStyles.PopulateTabControlStyles,
+            [DefaultControls + "Controls.CalendarDayButton.xaml"] = DefaultControlStyles.PopulateStyles3,
+            [DefaultControls + "Controls.CalendarItem.xaml"] = DefaultControlStyles.PopulateStyles4,
+            [DefaultControls + "Controls.xaml"] = DefaultControlStyles.PopulateDefaultControlStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/ExplorerBar/OdcExpanderHeader.xaml"] = DefaultControlStyles.PopulateExpanderHeaderStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/FlyoutsControl.xaml"] = DefaultControlStyles.PopulateFlyoutsControlStyles,
+            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/BreadcrumbBar/Brushes.xaml"] = DefaultControlStyles.PopulateBreadcrumbBarBrushes,
         };
 
         /// <summary>The avares URIs of every style set this loader answers.</summary>

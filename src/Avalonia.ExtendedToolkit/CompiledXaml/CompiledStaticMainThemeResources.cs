@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Avalonia.Markup.Xaml.XamlIl.Runtime;
+using Avalonia.Styling;
 
 namespace CompiledAvaloniaXaml
 {
@@ -187,7 +188,7 @@ namespace CompiledAvaloniaXaml
                     setter0Host.Property = global::Avalonia.Visual.IsVisibleProperty;
                 }
                 {
-                    var extension = new global::Avalonia.Markup.Xaml.MarkupExtensions.BindingExtension();
+                    var extension = new global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension();
                     var extensionHost = extension;
                     context.PushParent(extensionHost);
                     extensionHost.RelativeSource = new global::Avalonia.Data.RelativeSource(global::Avalonia.Data.RelativeSourceMode.FindAncestor) { AncestorType = typeof(global::Avalonia.Controls.TabControl) };

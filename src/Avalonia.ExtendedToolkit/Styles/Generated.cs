@@ -94,35 +94,35 @@ namespace CompiledAvaloniaXaml
         public static Avalonia.Styling.Styles BuildStyleSetThree(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            PopulateStyleSetThree(serviceProvider, styles);
+            PopulateStyles3(serviceProvider, styles);
             return styles;
         }
 
         public static Avalonia.Styling.Styles BuildStyleSetFour(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            PopulateStyleSetFour(serviceProvider, styles);
+            PopulateStyles4(serviceProvider, styles);
             return styles;
         }
 
         public static Avalonia.Styling.Styles BuildStyleSetFive(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            PopulateStyleSetFive(serviceProvider, styles);
+            PopulateStyles5(serviceProvider, styles);
             return styles;
         }
 
         public static Avalonia.Styling.Styles BuildStyleSetSix(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            PopulateStyleSetSix(serviceProvider, styles);
+            PopulateStyles6(serviceProvider, styles);
             return styles;
         }
 
         public static Avalonia.Styling.Styles BuildStyleSetSeven(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            PopulateStyleSetSeven(serviceProvider, styles);
+            PopulateStyles7(serviceProvider, styles);
             return styles;
         }
 
@@ -192,14 +192,14 @@ namespace CompiledAvaloniaXaml
         public static Avalonia.Styling.Styles BuildStyleSetEight(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            PopulateStyleSetEight(serviceProvider, styles);
+            Populate2(serviceProvider, styles);
             return styles;
         }
 
         public static Avalonia.Styling.Styles BuildStyleSetNine(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            PopulateStyleSetNine(serviceProvider, styles);
+            PopulateTabControlStyles(serviceProvider, styles);
             return styles;
         }
     }

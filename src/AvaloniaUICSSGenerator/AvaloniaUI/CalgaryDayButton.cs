@@ -11,7 +11,6 @@ using Avalonia.Markup.Xaml.Templates;
 
 namespace CompiledAvaloniaXaml
 {
-	[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
 	internal partial class DefaultControlStyles
 	{
 		public static void PopulateStyles3(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles target)
@@ -49,7 +48,7 @@ namespace CompiledAvaloniaXaml
 			context.ProvideTargetProperty = null;
 			backgroundSetter.Value = binding;
 			context.PopParent();
-			global::Avalonia.Styling.ISetter iSetter = setter;
+			global::Avalonia.Styling.SetterBase iSetter = setter;
 			backgroundStyle.Setters.Add(iSetter);
 			global::Avalonia.Styling.Style fontFamilyStyle = fontStyle;
 			global::Avalonia.Styling.Setter setter1 = new global::Avalonia.Styling.Setter();

@@ -162,7 +162,7 @@ namespace CompiledAvaloniaXaml
             ctx.PushParent(parent_30);
             parent_30.@Property=global::Avalonia.Controls.Shapes.Shape.FillProperty;
             var parent_31 = parent_30;
-            var obj23 = new global::Avalonia.Markup.Xaml.MarkupExtensions.BindingExtension();
+            var obj23 = new global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension();
             var parent_32 = obj23;
             ctx.PushParent(parent_32);
             var parent_33 = parent_32;
@@ -195,7 +195,7 @@ namespace CompiledAvaloniaXaml
             ctx.PushParent(parent_43);
             parent_43.@Property=global::Avalonia.Controls.Shapes.Path.DataProperty;
             var parent_44 = parent_43;
-            var obj27 = new global::Avalonia.Markup.Xaml.MarkupExtensions.BindingExtension();
+            var obj27 = new global::Avalonia.Markup.Xaml.MarkupExtensions.ReflectionBindingExtension();
             var parent_45 = obj27;
             ctx.PushParent(parent_45);
             var parent_46 = parent_45;

@@ -116,13 +116,13 @@ namespace Avalonia.ExtendedToolkit.Tests
         }
 
         [AvaloniaFact]
-        public void TabItem_shows_its_header_site_over_the_underline_in_the_tab_controls_selected_brush()
+        public void TabItem_in_the_styled_TabControl_shows_its_header_site_over_the_underline_in_the_selected_brush()
         {
             var selected = new TabItem { Header = "One" };
             var other = new TabItem { Header = "Two" };
             var tabs = Including(new TabControl { ItemsSource = new[] { selected, other } }, DefaultControls + "Controls.TabItem.xaml");
+            StyleSetHost.Show(tabs, DefaultControls + "Controls.TabControl.xaml");
             TabControlHelper.SetUnderlineSelectedBrush(tabs, Brushes.Orange);
-            StyleSetHost.Show(tabs);
             selected.Part<Border>("Border");
             var site = selected.Part<ContentControlEx>("ContentSite");
             Assert.Equal("One", site.Content);
@@ -152,20 +152,21 @@ namespace Avalonia.ExtendedToolkit.Tests
         }
 
         [AvaloniaFact]
-        public void CalendarDayButton_marks_today_the_selected_day_and_blackout_days()
+        public void CalendarDayButton_marks_today_the_selected_day_and_blackout_days_through_its_transparent_content()
         {
             var today = DateTime.Today;
             var other = today.Day == 1 ? today.AddDays(1) : today.AddDays(-1);
             var blackout = today.Day <= 2 ? today.AddDays(2) : today.AddDays(-2);
             var calendar = new Calendar { SelectedDate = other };
             calendar.BlackoutDates.Add(new CalendarDateRange(blackout));
-            StyleSetHost.Show(calendar, DefaultControls + "Controls.CalendarDayButton.xaml");
+            StyleSetHost.Show(calendar, DefaultControls + "Controls.CalendarDayButton.xaml", DefaultControls + "Controls.ContentControl.xaml");
             CalendarDayButton Day(DateTime date) => Descendant<CalendarDayButton>(calendar, b => Equals(b.DataContext, date));
             var todayButton = Day(today);
             Assert.True(todayButton.Part<Rectangle>("TodayBackground").IsVisible);
             Assert.False(todayButton.Part<Rectangle>("SelectedBackground").IsVisible);
             Assert.Equal(ThemeColor(calendar, "MahApps.Brushes.Accent"), ColorOf(todayButton.Part<Rectangle>("TodayBackground").Fill));
             Assert.Same(calendar.FindResource("ThemeControlLowBrush"), todayButton.Part<ContentControl>("Content").Foreground);
+            Assert.Same(Brushes.Transparent, todayButton.Part<ContentControl>("Content").Background);
 
             var selected = Day(other);
             Assert.False(selected.Part<Rectangle>("TodayBackground").IsVisible);

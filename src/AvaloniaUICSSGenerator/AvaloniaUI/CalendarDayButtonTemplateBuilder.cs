@@ -2,8 +2,8 @@ using System;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
-using Avalonia.Data;
 using Avalonia.Controls.Shapes;
+using Avalonia.Data;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Media;
 
@@ -11,7 +11,8 @@ namespace CompiledAvaloniaXaml
 {
     /// <summary>The CalendarDayButton template: the today, selected and hover backgrounds, the day's content,
     /// the blackout cross and the focus frame. The styles show and hide them by the button's state, so
-    /// their visibility and the content's opacity and foreground are left to the styles.</summary>
+    /// their visibility and the content's opacity and foreground are left to the styles. The content is
+    /// transparent (over the ContentControl set's background) so the state backgrounds show through.</summary>
     internal static class CalendarDayButtonTemplateBuilder
     {
         private static readonly Geometry Cross = Geometry.Parse("M 0,0 L 10,10 M 10,0 L 0,10");
@@ -37,6 +38,7 @@ namespace CompiledAvaloniaXaml
                 [!TemplatedControl.FontFamilyProperty] = new TemplateBinding(TemplatedControl.FontFamilyProperty),
                 [!TemplatedControl.FontSizeProperty] = new TemplateBinding(TemplatedControl.FontSizeProperty),
             }.Named("Content", serviceProvider);
+            content.SetValue(TemplatedControl.BackgroundProperty, Brushes.Transparent, BindingPriority.Template);
             var blackout = new Path
             {
                 Data = Cross,

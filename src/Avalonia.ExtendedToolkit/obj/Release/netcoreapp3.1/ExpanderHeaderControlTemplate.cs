@@ -2,8 +2,8 @@ using System;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
-using Avalonia.Data;
 using Avalonia.Controls.Shapes;
+using Avalonia.Data;
 using Avalonia.ExtendedToolkit.Controls;
 using Avalonia.Layout;
 
@@ -18,6 +18,7 @@ namespace CompiledAvaloniaXaml
             var content = TemplateParts.TemplatedContentPresenter("PART_ContentPresenter", serviceProvider);
             var circle = new Ellipse
             {
+                StrokeThickness = 1,
                 [!Shape.FillProperty] = new TemplateBinding(OdcExpanderHeader.CircleButtonFillProperty),
                 [!Shape.StrokeProperty] = new TemplateBinding(OdcExpanderHeader.CircleButtonStrokeProperty),
             }.Named("circle", serviceProvider);

@@ -28,6 +28,7 @@ namespace Avalonia.ExtendedToolkit.Example
                         // RangeSamples
 
                         // ListSamples
+                        ListSamples.Create(),
                     },
                 },
             },

@@ -32,6 +32,7 @@ namespace Avalonia.ExtendedToolkit.Example
                         RangeSamples.Create(),
 
                         // ListSamples
+                        ListSamples.Create(),
                     },
                 },
             },

@@ -9,8 +9,8 @@ namespace Avalonia.ExtendedToolkit.Example
         public static Window Create() => new Window
         {
             Title = "Avalonia.ExtendedToolkit example",
-            Width = 1100,
-            Height = 800,
+            Width = 1150,
+            Height = 950,
             Content = new ScrollViewer
             {
                 Content = new WrapPanel
@@ -19,19 +19,10 @@ namespace Avalonia.ExtendedToolkit.Example
                     Children =
                     {
                         FoundationSamples.Create(),
-                        // ButtonSamples
                         ButtonSamples.Create(),
-
-                        // MenuSamples
                         MenuSamples.Create(),
-
-                        // WindowCommandSamples
                         WindowCommandSamples.Create(),
-
-                        // RangeSamples
                         RangeSamples.Create(),
-
-                        // ListSamples
                         ListSamples.Create(),
                     },
                 },

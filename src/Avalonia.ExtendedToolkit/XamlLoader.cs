@@ -13,6 +13,7 @@ namespace Avalonia.ExtendedToolkit
     public static class XamlLoader
     {
         private const string DefaultControls = "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/";
+        private const string ExtendedControls = "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/";
 
         private static readonly Dictionary<string, Action<IServiceProvider, Styles>> Populates = new Dictionary<string, Action<IServiceProvider, Styles>>
         {
@@ -28,39 +29,35 @@ namespace Avalonia.ExtendedToolkit
             [DefaultControls + "Controls.Buttons.xaml"] = DefaultControlStyles.Populate,
             [DefaultControls + "Controls.Buttons.Flat.xaml"] = DefaultControlStyles.PopulateStyles2,
             [DefaultControls + "Controls.CalendarButton.xaml"] = DefaultControlStyles.PopulateCalendarButtonStyles,
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/DropDownButton.xaml"] = DefaultControlStyles.AddDropDownButtonStyles,
-
+            [ExtendedControls + "DropDownButton.xaml"] = DefaultControlStyles.AddDropDownButtonStyles,
             // Menus, headers, windows, busy indicator
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ButtonStyle.xaml"] = DefaultControlStyles.PopulateButtonStyles,
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ListBoxStyle.xaml"] = DefaultControlStyles.PopulateListBoxStyles,
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ToggleButtonStyle.xaml"] = DefaultControlStyles.PopulateHamburgerToggleStyles,
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/MetroHeader.xaml"] = DefaultControlStyles.PopulateMetroHeaderStyles,
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/MetroWindow%20_old.xaml"] = DefaultControlStyles.PopulateMetroWindowStyles,
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/BusyIndicator.xaml"] = DefaultControlStyles.PopulateStyles,
-
+            [ExtendedControls + "HamburgerMenu/ButtonStyle.xaml"] = DefaultControlStyles.PopulateButtonStyles,
+            [ExtendedControls + "HamburgerMenu/ListBoxStyle.xaml"] = DefaultControlStyles.PopulateListBoxStyles,
+            [ExtendedControls + "HamburgerMenu/ToggleButtonStyle.xaml"] = DefaultControlStyles.PopulateHamburgerToggleStyles,
+            [ExtendedControls + "MetroHeader.xaml"] = DefaultControlStyles.PopulateMetroHeaderStyles,
+            [ExtendedControls + "MetroWindow%20_old.xaml"] = DefaultControlStyles.PopulateMetroWindowStyles,
+            [ExtendedControls + "BusyIndicator.xaml"] = DefaultControlStyles.PopulateStyles,
             // Window commands, underline, wizard, fonts
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/WindowCommands.xaml"] = DefaultControlStyles.BuildWindowCommandsStyles,
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/Underline.xaml"] = DefaultControlStyles.BuildUnderlineStyles,
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/WindowButtonCommands.xaml"] = DefaultControlStyles.BuildWindowButtonCommandsStyles,
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/Wizard.xaml"] = DefaultControlStyles.PopulateWizardStyles,
+            [ExtendedControls + "WindowCommands.xaml"] = DefaultControlStyles.BuildWindowCommandsStyles,
+            [ExtendedControls + "Underline.xaml"] = DefaultControlStyles.BuildUnderlineStyles,
+            [ExtendedControls + "WindowButtonCommands.xaml"] = DefaultControlStyles.BuildWindowButtonCommandsStyles,
+            [ExtendedControls + "Wizard.xaml"] = DefaultControlStyles.PopulateWizardStyles,
             ["avares://Avalonia.ExtendedToolkit/Styles/Fonts.xaml"] = DefaultControlStyles.PopulateFontStyles,
-
             // Ranges
             [DefaultControls + "Controls.Slider.xaml"] = DefaultControlStyles.Populate2,
             [DefaultControls + "Controls.SliderEx.xaml"] = DefaultControlStyles.PopulateStyles7,
             [DefaultControls + "Controls.StatusBar.xaml"] = DefaultControlStyles.PopulateStatusBarStyles,
             [DefaultControls + "Controls.ProgressBar.xaml"] = DefaultControlStyles.PopulateProgressBarStyles,
             [DefaultControls + "Controls.RadioButton.xaml"] = DefaultControlStyles.PopulateRadioButtonStyles,
-
             // Lists, tabs, trees, calendar, expander
             [DefaultControls + "Controls.TreeView.xaml"] = DefaultControlStyles.ApplyTreeViewStyles,
             [DefaultControls + "Controls.TabControl.xaml"] = DefaultControlStyles.PopulateTabControlStyles,
             [DefaultControls + "Controls.CalendarDayButton.xaml"] = DefaultControlStyles.PopulateStyles3,
             [DefaultControls + "Controls.CalendarItem.xaml"] = DefaultControlStyles.PopulateStyles4,
             [DefaultControls + "Controls.xaml"] = DefaultControlStyles.PopulateDefaultControlStyles,
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/ExplorerBar/OdcExpanderHeader.xaml"] = DefaultControlStyles.PopulateExpanderHeaderStyles,
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/FlyoutsControl.xaml"] = DefaultControlStyles.PopulateFlyoutsControlStyles,
-            ["avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/BreadcrumbBar/Brushes.xaml"] = DefaultControlStyles.PopulateBreadcrumbBarBrushes,
+            [ExtendedControls + "ExplorerBar/OdcExpanderHeader.xaml"] = DefaultControlStyles.PopulateExpanderHeaderStyles,
+            [ExtendedControls + "FlyoutsControl.xaml"] = DefaultControlStyles.PopulateFlyoutsControlStyles,
+            [ExtendedControls + "BreadcrumbBar/Brushes.xaml"] = DefaultControlStyles.PopulateBreadcrumbBarBrushes,
         };
 
         /// <summary>The avares URIs of every style set this loader answers.</summary>

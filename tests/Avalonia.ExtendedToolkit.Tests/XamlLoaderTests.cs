@@ -34,7 +34,7 @@ namespace Avalonia.ExtendedToolkit.Tests
         }
 
         [AvaloniaFact]
-        public void Loader_answers_each_of_its_uris_with_a_new_filled_Styles_and_null_for_others()
+        public void Loader_answers_each_of_its_uris_escaped_or_not_with_a_new_filled_Styles_and_null_for_others()
         {
             Assert.All(XamlLoader.Uris, uri =>
             {
@@ -42,6 +42,7 @@ namespace Avalonia.ExtendedToolkit.Tests
                 Assert.NotEmpty(styles.Cast<object>().Concat(styles.Resources.Keys));
                 Assert.NotSame(styles, XamlLoader.TryLoad(uri));
             });
+            Assert.NotNull(XamlLoader.TryLoad("avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/MetroWindow _old.xaml"));
             Assert.Null(XamlLoader.TryLoad("avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.Unknown.xaml"));
             Assert.Null(XamlLoader.TryLoad(null));
         }

@@ -1,15 +1,11 @@
 using System;
 using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Shapes;
 using Avalonia.Data;
 using Avalonia.Data.Converters;
-using Avalonia.ExtendedToolkit;
-using Avalonia.Layout;
 using Avalonia.Markup.Xaml.MarkupExtensions;
-using Avalonia.Media;
 
 namespace CompiledAvaloniaXaml
 {
@@ -35,35 +31,7 @@ namespace CompiledAvaloniaXaml
                 [!Shape.FillProperty] = new TemplateBinding(TemplatedControl.ForegroundProperty),
                 [!Visual.IsVisibleProperty] = TemplateParts.TemplatedParent(nameof(RadioButton.IsChecked)),
             }.Named("Checked1", serviceProvider);
-            var disabled = new Border
-            {
-                Width = 18,
-                Height = 18,
-                CornerRadius = new CornerRadius(9),
-                Background = new SolidColorBrush(Color.Parse("#ADFFFFFF")),
-            }.Named("disabled", serviceProvider);
-            disabled.SetValue(Visual.OpacityProperty, 0d, BindingPriority.Template);
-            var radioGrid = new Grid
-            {
-                VerticalAlignment = VerticalAlignment.Center,
-                Children = { normal, check, disabled },
-            }.Named("PART_CHECKBOX", serviceProvider);
-            radioGrid.SetValue(Grid.ColumnProperty, 0, BindingPriority.Template);
-            var contentPresenter = new ContentPresenter
-            {
-                [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
-                [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
-                [!Layoutable.MarginProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
-                [!Layoutable.HorizontalAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
-                [!Layoutable.VerticalAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
-            }.Named("contentPresenter", serviceProvider);
-            contentPresenter.SetValue(Grid.ColumnProperty, 1, BindingPriority.Template);
-            return new Grid
-            {
-                Background = Brushes.Transparent,
-                ColumnDefinitions = { new ColumnDefinitionExt { Width = new GridLength(18) }, new ColumnDefinitionExt { Width = GridLength.Star } },
-                Children = { radioGrid, contentPresenter },
-            }.Named("root", serviceProvider);
+            return ControlTemplateBuilder.Compose(serviceProvider, normal, check, new CornerRadius(9));
         }
     }
 }

@@ -36,12 +36,22 @@ namespace CompiledAvaloniaXaml
                 [!Shape.StrokeProperty] = new TemplateBinding(TemplatedControl.ForegroundProperty),
                 [!Visual.IsVisibleProperty] = TemplateParts.TemplatedParent(nameof(CheckBox.IsChecked)),
             }.Named("checkBox", serviceProvider);
+            return Compose(serviceProvider, normal, check, null);
+        }
+
+        /// <summary>The parts that MetroCheckBox and MetroRadioButton share: the glyph grid (the given normal
+        /// and check parts under the disabled overlay, with the given corners) in column 0 at Template priority,
+        /// the content in column 1, and the root grid with the 18-wide and star columns.</summary>
+        internal static Grid Compose(IServiceProvider serviceProvider, Control normal, Control check, CornerRadius? disabledCornerRadius)
+        {
             var disabled = new Border
             {
                 Width = 18,
                 Height = 18,
                 Background = new SolidColorBrush(Color.Parse("#ADFFFFFF")),
             }.Named("disabled", serviceProvider);
+            if (disabledCornerRadius is { } corners)
+                disabled.CornerRadius = corners;
             disabled.SetValue(Visual.OpacityProperty, 0d, BindingPriority.Template);
             var checkBoxGrid = new Grid
             {

@@ -24,13 +24,7 @@ namespace CompiledAvaloniaXaml
         /// <summary>The parts that MetroButton and MetroToggleButton share.</summary>
         public static Control Compose(IServiceProvider serviceProvider, IBinding content, IBinding focusBrush, IBinding focusThickness)
         {
-            var border = new Border
-            {
-                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
-                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
-                [!Border.CornerRadiusProperty] = new TemplateBinding(TemplatedControl.CornerRadiusProperty),
-            }.Named("Border", serviceProvider);
+            var border = TemplateParts.TemplatedBorder("Border", serviceProvider, null);
             var focusBorder = new Border
             {
                 [!Border.BorderBrushProperty] = focusBrush,

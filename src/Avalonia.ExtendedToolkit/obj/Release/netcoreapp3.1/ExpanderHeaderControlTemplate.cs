@@ -43,9 +43,7 @@ namespace CompiledAvaloniaXaml
                 ColumnDefinitions = ColumnDefinitions.Parse("*,Auto"),
                 Children = { content, button },
             }.Named("Grid", serviceProvider);
-            var border = TemplateParts.TemplatedBorder("Border", serviceProvider, grid);
-            border[!Border.CornerRadiusProperty] = new TemplateBinding(TemplatedControl.CornerRadiusProperty);
-            return border;
+            return TemplateParts.TemplatedBorder("Border", serviceProvider, grid);
         }
     }
 }

@@ -46,6 +46,12 @@ namespace CompiledAvaloniaXaml
         /// <summary>A presenter of the templated parent's content and content template, in its padding and content alignments.</summary>
         public static ContentPresenter TemplatedContentPresenter(string name, IServiceProvider serviceProvider)
         {
+            return TemplatedContentPresenter(name, serviceProvider?.GetService(typeof(INameScope)) as INameScope);
+        }
+
+        /// <summary>The templated content presenter, registered in the given name scope.</summary>
+        public static ContentPresenter TemplatedContentPresenter(string name, INameScope scope)
+        {
             return new ContentPresenter
             {
                 [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
@@ -53,7 +59,7 @@ namespace CompiledAvaloniaXaml
                 [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
                 [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
                 [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
-            }.Named(name, serviceProvider);
+            }.Named(name, scope);
         }
 
         /// <summary>A border in the templated parent's background, border brush, border thickness and corner radius around the child.</summary>

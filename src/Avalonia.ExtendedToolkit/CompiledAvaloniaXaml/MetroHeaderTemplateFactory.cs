@@ -22,14 +22,7 @@ namespace CompiledAvaloniaXaml
                 [!Layoutable.MarginProperty] = new TemplateBinding(ControlsHelper.HeaderMarginProperty),
                 [!ContentPresenter.ForegroundProperty] = new TemplateBinding(GroupBoxHelper.HeaderForegroundProperty),
             }.Named("PART_HeaderPresenter", serviceProvider);
-            var content = new ContentPresenter
-            {
-                [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
-                [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
-                [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
-                [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
-                [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
-            }.Named("PART_ContentPresenter", serviceProvider);
+            var content = TemplateParts.TemplatedContentPresenter("PART_ContentPresenter", serviceProvider);
             Grid.SetRow(content, 1);
             return new Grid
             {

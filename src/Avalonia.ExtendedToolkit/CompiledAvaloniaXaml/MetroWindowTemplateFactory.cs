@@ -1,7 +1,6 @@
 using System;
 using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Shapes;
 using Avalonia.Data;
@@ -15,14 +14,7 @@ namespace CompiledAvaloniaXaml
     {
         public static object Build(IServiceProvider serviceProvider)
         {
-            var content = new ContentPresenter
-            {
-                [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
-                [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
-                [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
-                [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
-                [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
-            }.Named("PART_ContentPresenter", serviceProvider);
+            var content = TemplateParts.TemplatedContentPresenter("PART_ContentPresenter", serviceProvider);
             var flyoutModal = new Rectangle
             {
                 IsVisible = false,

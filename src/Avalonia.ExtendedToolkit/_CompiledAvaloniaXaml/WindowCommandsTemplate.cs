@@ -1,7 +1,6 @@
 using System;
 using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Shapes;
 using Avalonia.Controls.Templates;
@@ -26,14 +25,7 @@ namespace CompiledAvaloniaXaml
                 [!Shape.FillProperty] = new TemplateBinding(TemplatedControl.ForegroundProperty),
             }.Named("PART_Separator", scope);
             DockPanel.SetDock(separator, Dock.Right);
-            var content = new ContentPresenter
-            {
-                [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
-                [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
-                [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
-                [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
-                [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
-            }.Named("PART_ContentPresenter", scope);
+            var content = TemplateParts.TemplatedContentPresenter("PART_ContentPresenter", scope);
             var root = new DockPanel
             {
                 Children = { separator, content },

@@ -1,6 +1,5 @@
 using System;
 using Avalonia.Controls;
-using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Data;
 using Avalonia.Markup.Xaml.MarkupExtensions;
@@ -23,14 +22,7 @@ namespace CompiledAvaloniaXaml
         /// <summary>The border, named as the style's selectors name it, and its presenter; the caller gives the border its brushes.</summary>
         public static Border Build(IServiceProvider serviceProvider, string borderName)
         {
-            var presenter = new ContentPresenter
-            {
-                [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
-                [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
-                [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
-                [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
-                [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
-            }.Named("PART_ContentPresenter", serviceProvider);
+            var presenter = TemplateParts.TemplatedContentPresenter("PART_ContentPresenter", serviceProvider);
             return new Border
             {
                 Child = presenter,

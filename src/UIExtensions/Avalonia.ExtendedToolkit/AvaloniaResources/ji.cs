@@ -14,14 +14,7 @@ namespace CompiledAvaloniaXaml
         /// <summary>The page's content, as every WizardPage template shows it.</summary>
         public static ContentPresenter Content(IServiceProvider serviceProvider)
         {
-            return new ContentPresenter
-            {
-                [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
-                [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
-                [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
-                [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
-                [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
-            }.Named("PART_ContentPresenter", serviceProvider);
+            return TemplateParts.TemplatedContentPresenter("PART_ContentPresenter", serviceProvider);
         }
 
         /// <summary>The page's border (background, border brush and thickness) around the given child.</summary>

@@ -28,14 +28,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(IServiceProvider serviceProvider)
             {
-                var content = new ContentPresenter
-                {
-                    [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
-                    [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
-                    [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
-                    [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
-                    [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
-                }.Named("content", serviceProvider);
+                var content = TemplateParts.TemplatedContentPresenter("content", serviceProvider);
                 content.SetValue(InputElement.IsEnabledProperty, true, BindingPriority.Template);
                 var overlay = new Rectangle { Classes = { "overlay" } }.Named("overlay", serviceProvider);
                 overlay.SetValue(Visual.IsVisibleProperty, false, BindingPriority.Template);

@@ -29,13 +29,7 @@ namespace CompiledAvaloniaXaml
                 Children =
                 {
                     new Border { IsHitTestVisible = false }.Named("PART_TransparencyFallback", serviceProvider),
-                    new Border
-                    {
-                        Child = layers,
-                        [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                        [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
-                        [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
-                    }.Named("PART_Border", serviceProvider),
+                    TemplateParts.TemplatedBorder("PART_Border", serviceProvider, layers, cornerRadius: false),
                 },
             }.Named("PART_Root", serviceProvider);
         }

@@ -17,13 +17,8 @@ namespace CompiledAvaloniaXaml
                 [!ItemsPresenter.ItemsPanelProperty] = new TemplateBinding(ItemsControl.ItemsPanelProperty),
                 [!Layoutable.MarginProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
             }.Named("PART_ItemsPresenter", serviceProvider);
-            return new Border
-            {
-                Child = new ScrollViewer { Content = items }.Named("PART_ScrollViewer", serviceProvider),
-                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
-                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
-            }.Named("Border", serviceProvider);
+            var scrollViewer = new ScrollViewer { Content = items }.Named("PART_ScrollViewer", serviceProvider);
+            return TemplateParts.TemplatedBorder("Border", serviceProvider, scrollViewer, cornerRadius: false);
         }
     }
 }

@@ -15,13 +15,7 @@ namespace CompiledAvaloniaXaml
             {
                 [!ItemsPresenter.ItemsPanelProperty] = new TemplateBinding(ItemsControl.ItemsPanelProperty),
             }.Named("PART_ItemsPresenter", serviceProvider);
-            return new Border
-            {
-                Child = items,
-                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
-                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
-            }.Named("PART_Border", serviceProvider);
+            return TemplateParts.TemplatedBorder("PART_Border", serviceProvider, items, cornerRadius: false);
         }
     }
 }

@@ -20,13 +20,7 @@ namespace CompiledAvaloniaXaml
         /// <summary>The page's border (background, border brush and thickness) around the given child.</summary>
         public static Border PageBorder(Control child, IServiceProvider serviceProvider)
         {
-            return new Border
-            {
-                Child = child,
-                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
-                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
-            }.Named("PART_Border", serviceProvider);
+            return TemplateParts.TemplatedBorder("PART_Border", serviceProvider, child, cornerRadius: false);
         }
     }
 }

@@ -59,13 +59,7 @@ namespace CompiledAvaloniaXaml
                 grid.Children.Add(Tick(serviceProvider, "TopTick", horizontal, 0));
                 grid.Children.Add(Tick(serviceProvider, "BottomTick", horizontal, 2));
             }
-            return new Border
-            {
-                Child = grid,
-                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
-                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
-            }.Named(prefix + "Border", serviceProvider);
+            return TemplateParts.TemplatedBorder(prefix + "Border", serviceProvider, grid, cornerRadius: false);
         }
 
         /// <summary>A tick bar beside the track, inset by half the thumb so the ticks meet the thumb's centre.</summary>

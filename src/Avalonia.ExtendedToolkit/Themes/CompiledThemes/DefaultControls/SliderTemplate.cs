@@ -10,12 +10,7 @@ namespace CompiledAvaloniaXaml
     {
         public static object Build(IServiceProvider serviceProvider)
         {
-            return new Border
-            {
-                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
-                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
-            }.Named("ThumbBorder", serviceProvider);
+            return TemplateParts.TemplatedBorder("ThumbBorder", serviceProvider, null, cornerRadius: false);
         }
     }
 }

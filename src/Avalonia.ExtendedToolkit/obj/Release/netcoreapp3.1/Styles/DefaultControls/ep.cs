@@ -10,13 +10,8 @@ namespace CompiledAvaloniaXaml
     {
         public static object Build(IServiceProvider serviceProvider)
         {
-            return new Border
-            {
-                Child = TemplateParts.TemplatedContentPresenter("PART_ContentPresenter", serviceProvider),
-                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
-                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
-            }.Named("ItemBorder", serviceProvider);
+            var content = TemplateParts.TemplatedContentPresenter("PART_ContentPresenter", serviceProvider);
+            return TemplateParts.TemplatedBorder("ItemBorder", serviceProvider, content, cornerRadius: false);
         }
     }
 }

@@ -45,16 +45,11 @@ namespace CompiledAvaloniaXaml
                     Classes = { "progress" },
                     [!Layoutable.WidthProperty] = TemplateParts.TemplatedParent("Bounds.Width", widthConverter),
                 }.Named("progress", serviceProvider);
-                var box = new Border
-                {
-                    HorizontalAlignment = HorizontalAlignment.Center,
-                    VerticalAlignment = VerticalAlignment.Center,
-                    Child = new StackPanel { Children = { busyContent, progress } }.Named("busyPanel", serviceProvider),
-                    [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                    [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
-                    [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
-                    [!Visual.IsVisibleProperty] = new TemplateBinding(BusyIndicator.IsContentVisibleProperty),
-                }.Named("busyBox", serviceProvider);
+                var busyPanel = new StackPanel { Children = { busyContent, progress } }.Named("busyPanel", serviceProvider);
+                var box = TemplateParts.TemplatedBorder("busyBox", serviceProvider, busyPanel, cornerRadius: false);
+                box.HorizontalAlignment = HorizontalAlignment.Center;
+                box.VerticalAlignment = VerticalAlignment.Center;
+                box[!Visual.IsVisibleProperty] = new TemplateBinding(BusyIndicator.IsContentVisibleProperty);
                 return new Grid { Children = { content, overlay, box } }.Named("root", serviceProvider);
             }
         }

@@ -12,13 +12,19 @@ namespace CompiledAvaloniaXaml
     {
         public static object Build(IServiceProvider serviceProvider)
         {
+            return TemplateParts.TemplatedBorder("PART_Border", serviceProvider, ScrolledItems(serviceProvider));
+        }
+
+        /// <summary>PART_ScrollViewer holding PART_ItemsPresenter (in the items panel, with the padding as its margin),
+        /// as the TreeView and ListBox.HamburgerMenu templates show their items.</summary>
+        internal static ScrollViewer ScrolledItems(IServiceProvider serviceProvider)
+        {
             var items = new ItemsPresenter
             {
                 [!ItemsPresenter.ItemsPanelProperty] = new TemplateBinding(ItemsControl.ItemsPanelProperty),
                 [!Layoutable.MarginProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
             }.Named("PART_ItemsPresenter", serviceProvider);
-            var scrollViewer = new ScrollViewer { Content = items }.Named("PART_ScrollViewer", serviceProvider);
-            return TemplateParts.TemplatedBorder("PART_Border", serviceProvider, scrollViewer);
+            return new ScrollViewer { Content = items }.Named("PART_ScrollViewer", serviceProvider);
         }
     }
 }

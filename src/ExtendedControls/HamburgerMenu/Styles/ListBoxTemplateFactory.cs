@@ -1,9 +1,4 @@
 using System;
-using Avalonia.Controls;
-using Avalonia.Controls.Presenters;
-using Avalonia.Controls.Primitives;
-using Avalonia.Data;
-using Avalonia.Layout;
 
 namespace CompiledAvaloniaXaml
 {
@@ -12,13 +7,7 @@ namespace CompiledAvaloniaXaml
     {
         public static object Build(IServiceProvider serviceProvider)
         {
-            var items = new ItemsPresenter
-            {
-                [!ItemsPresenter.ItemsPanelProperty] = new TemplateBinding(ItemsControl.ItemsPanelProperty),
-                [!Layoutable.MarginProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
-            }.Named("PART_ItemsPresenter", serviceProvider);
-            var scrollViewer = new ScrollViewer { Content = items }.Named("PART_ScrollViewer", serviceProvider);
-            return TemplateParts.TemplatedBorder("Border", serviceProvider, scrollViewer, cornerRadius: false);
+            return TemplateParts.TemplatedBorder("Border", serviceProvider, TreeViewTemplate.ScrolledItems(serviceProvider), cornerRadius: false);
         }
     }
 }

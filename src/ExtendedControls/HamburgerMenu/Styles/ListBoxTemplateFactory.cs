@@ -1,9 +1,4 @@
 using System;
-using Avalonia.Controls;
-using Avalonia.Controls.Presenters;
-using Avalonia.Controls.Primitives;
-using Avalonia.Data;
-using Avalonia.Layout;
 
 namespace CompiledAvaloniaXaml
 {
@@ -12,18 +7,7 @@ namespace CompiledAvaloniaXaml
     {
         public static object Build(IServiceProvider serviceProvider)
         {
-            var items = new ItemsPresenter
-            {
-                [!ItemsPresenter.ItemsPanelProperty] = new TemplateBinding(ItemsControl.ItemsPanelProperty),
-                [!Layoutable.MarginProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
-            }.Named("PART_ItemsPresenter", serviceProvider);
-            return new Border
-            {
-                Child = new ScrollViewer { Content = items }.Named("PART_ScrollViewer", serviceProvider),
-                [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
-                [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
-            }.Named("Border", serviceProvider);
+            return TemplateParts.TemplatedBorder("Border", serviceProvider, TreeViewTemplate.ScrolledItems(serviceProvider), cornerRadius: false);
         }
     }
 }

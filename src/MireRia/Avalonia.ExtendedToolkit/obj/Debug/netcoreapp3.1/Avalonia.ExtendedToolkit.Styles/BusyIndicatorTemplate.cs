@@ -28,14 +28,7 @@ namespace CompiledAvaloniaXaml
         {
             public static object Build(IServiceProvider serviceProvider)
             {
-                var content = new ContentPresenter
-                {
-                    [!ContentPresenter.ContentProperty] = new TemplateBinding(ContentControl.ContentProperty),
-                    [!ContentPresenter.ContentTemplateProperty] = new TemplateBinding(ContentControl.ContentTemplateProperty),
-                    [!ContentPresenter.PaddingProperty] = new TemplateBinding(TemplatedControl.PaddingProperty),
-                    [!ContentPresenter.HorizontalContentAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
-                    [!ContentPresenter.VerticalContentAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
-                }.Named("content", serviceProvider);
+                var content = TemplateParts.TemplatedContentPresenter("content", serviceProvider);
                 content.SetValue(InputElement.IsEnabledProperty, true, BindingPriority.Template);
                 var overlay = new Rectangle { Classes = { "overlay" } }.Named("overlay", serviceProvider);
                 overlay.SetValue(Visual.IsVisibleProperty, false, BindingPriority.Template);
@@ -52,16 +45,11 @@ namespace CompiledAvaloniaXaml
                     Classes = { "progress" },
                     [!Layoutable.WidthProperty] = TemplateParts.TemplatedParent("Bounds.Width", widthConverter),
                 }.Named("progress", serviceProvider);
-                var box = new Border
-                {
-                    HorizontalAlignment = HorizontalAlignment.Center,
-                    VerticalAlignment = VerticalAlignment.Center,
-                    Child = new StackPanel { Children = { busyContent, progress } }.Named("busyPanel", serviceProvider),
-                    [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
-                    [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
-                    [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
-                    [!Visual.IsVisibleProperty] = new TemplateBinding(BusyIndicator.IsContentVisibleProperty),
-                }.Named("busyBox", serviceProvider);
+                var busyPanel = new StackPanel { Children = { busyContent, progress } }.Named("busyPanel", serviceProvider);
+                var box = TemplateParts.TemplatedBorder("busyBox", serviceProvider, busyPanel, cornerRadius: false);
+                box.HorizontalAlignment = HorizontalAlignment.Center;
+                box.VerticalAlignment = VerticalAlignment.Center;
+                box[!Visual.IsVisibleProperty] = new TemplateBinding(BusyIndicator.IsContentVisibleProperty);
                 return new Grid { Children = { content, overlay, box } }.Named("root", serviceProvider);
             }
         }

@@ -62,20 +62,17 @@ namespace CompiledAvaloniaXaml
             }.Named(name, scope);
         }
 
-        /// <summary>A border in the templated parent's background, border brush, border thickness and (unless
-        /// <paramref name="cornerRadius"/> is false) corner radius around the child.</summary>
-        public static Border TemplatedBorder(string name, IServiceProvider serviceProvider, Control child, bool cornerRadius = true)
+        /// <summary>A border in the templated parent's background, border brush, border thickness and corner radius around the child.</summary>
+        public static Border TemplatedBorder(string name, IServiceProvider serviceProvider, Control child)
         {
-            var border = new Border
+            return new Border
             {
                 Child = child,
                 [!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty),
                 [!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty),
                 [!Border.BorderThicknessProperty] = new TemplateBinding(TemplatedControl.BorderThicknessProperty),
+                [!Border.CornerRadiusProperty] = new TemplateBinding(TemplatedControl.CornerRadiusProperty),
             }.Named(name, serviceProvider);
-            if (cornerRadius)
-                border[!Border.CornerRadiusProperty] = new TemplateBinding(TemplatedControl.CornerRadiusProperty);
-            return border;
         }
 
         /// <summary>A binding to a property of the templated parent, by path.</summary>

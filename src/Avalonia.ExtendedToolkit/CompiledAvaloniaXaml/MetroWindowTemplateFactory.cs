@@ -29,7 +29,7 @@ namespace CompiledAvaloniaXaml
                 Children =
                 {
                     new Border { IsHitTestVisible = false }.Named("PART_TransparencyFallback", serviceProvider),
-                    TemplateParts.TemplatedBorder("PART_Border", serviceProvider, layers, cornerRadius: false),
+                    TemplateParts.TemplatedBorder("PART_Border", serviceProvider, layers),
                 },
             }.Named("PART_Root", serviceProvider);
         }

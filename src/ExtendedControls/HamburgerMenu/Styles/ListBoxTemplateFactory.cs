@@ -7,7 +7,7 @@ namespace CompiledAvaloniaXaml
     {
         public static object Build(IServiceProvider serviceProvider)
         {
-            return TemplateParts.TemplatedBorder("Border", serviceProvider, TreeViewTemplate.ScrolledItems(serviceProvider), cornerRadius: false);
+            return TemplateParts.TemplatedBorder("Border", serviceProvider, TreeViewTemplate.ScrolledItems(serviceProvider));
         }
     }
 }

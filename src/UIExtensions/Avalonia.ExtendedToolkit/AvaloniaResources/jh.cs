@@ -15,7 +15,7 @@ namespace CompiledAvaloniaXaml
             {
                 [!ItemsPresenter.ItemsPanelProperty] = new TemplateBinding(ItemsControl.ItemsPanelProperty),
             }.Named("PART_ItemsPresenter", serviceProvider);
-            return TemplateParts.TemplatedBorder("PART_Border", serviceProvider, items, cornerRadius: false);
+            return TemplateParts.TemplatedBorder("PART_Border", serviceProvider, items);
         }
     }
 }

@@ -20,7 +20,7 @@ namespace CompiledAvaloniaXaml
         /// <summary>The page's border (background, border brush and thickness) around the given child.</summary>
         public static Border PageBorder(Control child, IServiceProvider serviceProvider)
         {
-            return TemplateParts.TemplatedBorder("PART_Border", serviceProvider, child, cornerRadius: false);
+            return TemplateParts.TemplatedBorder("PART_Border", serviceProvider, child);
         }
     }
 }

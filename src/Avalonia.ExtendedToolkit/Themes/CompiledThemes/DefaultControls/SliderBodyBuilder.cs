@@ -59,7 +59,7 @@ namespace CompiledAvaloniaXaml
                 grid.Children.Add(Tick(serviceProvider, "TopTick", horizontal, 0));
                 grid.Children.Add(Tick(serviceProvider, "BottomTick", horizontal, 2));
             }
-            return TemplateParts.TemplatedBorder(prefix + "Border", serviceProvider, grid, cornerRadius: false);
+            return TemplateParts.TemplatedBorder(prefix + "Border", serviceProvider, grid);
         }
 
         /// <summary>A tick bar beside the track, inset by half the thumb so the ticks meet the thumb's centre.</summary>

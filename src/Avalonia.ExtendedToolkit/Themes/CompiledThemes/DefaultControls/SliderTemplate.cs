@@ -10,7 +10,7 @@ namespace CompiledAvaloniaXaml
     {
         public static object Build(IServiceProvider serviceProvider)
         {
-            return TemplateParts.TemplatedBorder("ThumbBorder", serviceProvider, null, cornerRadius: false);
+            return TemplateParts.TemplatedBorder("ThumbBorder", serviceProvider, null);
         }
     }
 }

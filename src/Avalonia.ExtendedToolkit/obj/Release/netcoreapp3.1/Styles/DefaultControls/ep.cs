@@ -11,7 +11,7 @@ namespace CompiledAvaloniaXaml
         public static object Build(IServiceProvider serviceProvider)
         {
             var content = TemplateParts.TemplatedContentPresenter("PART_ContentPresenter", serviceProvider);
-            return TemplateParts.TemplatedBorder("ItemBorder", serviceProvider, content, cornerRadius: false);
+            return TemplateParts.TemplatedBorder("ItemBorder", serviceProvider, content);
         }
     }
 }

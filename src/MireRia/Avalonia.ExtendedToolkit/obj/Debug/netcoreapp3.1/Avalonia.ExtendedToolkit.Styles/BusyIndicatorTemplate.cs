@@ -46,7 +46,7 @@ namespace CompiledAvaloniaXaml
                     [!Layoutable.WidthProperty] = TemplateParts.TemplatedParent("Bounds.Width", widthConverter),
                 }.Named("progress", serviceProvider);
                 var busyPanel = new StackPanel { Children = { busyContent, progress } }.Named("busyPanel", serviceProvider);
-                var box = TemplateParts.TemplatedBorder("busyBox", serviceProvider, busyPanel, cornerRadius: false);
+                var box = TemplateParts.TemplatedBorder("busyBox", serviceProvider, busyPanel);
                 box.HorizontalAlignment = HorizontalAlignment.Center;
                 box.VerticalAlignment = VerticalAlignment.Center;
                 box[!Visual.IsVisibleProperty] = new TemplateBinding(BusyIndicator.IsContentVisibleProperty);

@@ -30,6 +30,8 @@ namespace CompiledAvaloniaXaml
                 [!Layoutable.HorizontalAlignmentProperty] = new TemplateBinding(ContentControl.HorizontalContentAlignmentProperty),
                 [!Layoutable.VerticalAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
             }.Named("Content", serviceProvider);
+            // Transparent over the hover and selection rectangles, beneath the ContentControl set's background.
+            content.SetValue(TemplatedControl.BackgroundProperty, Brushes.Transparent, BindingPriority.Template);
             var focusVisual = new Rectangle
             {
                 StrokeThickness = 1,

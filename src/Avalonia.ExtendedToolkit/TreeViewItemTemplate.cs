@@ -42,10 +42,7 @@ namespace CompiledAvaloniaXaml
             }.Named("PART_Header", serviceProvider);
             var border = TemplateParts.TemplatedBorder("Border", serviceProvider, headerGrid);
             border[!Layoutable.MinHeightProperty] = new TemplateBinding(Layoutable.MinHeightProperty);
-            var items = new ItemsPresenter
-            {
-                [!ItemsPresenter.ItemsPanelProperty] = new TemplateBinding(ItemsControl.ItemsPanelProperty),
-            }.Named("ItemsHost", serviceProvider);
+            var items = TemplateParts.TemplatedItemsPresenter("ItemsHost", serviceProvider);
             return new StackPanel { Children = { border, items } }.Named("Root", serviceProvider);
         }
     }

@@ -62,6 +62,15 @@ namespace CompiledAvaloniaXaml
             }.Named(name, scope);
         }
 
+        /// <summary>A presenter of the templated items control's items, in its items panel.</summary>
+        public static ItemsPresenter TemplatedItemsPresenter(string name, IServiceProvider serviceProvider)
+        {
+            return new ItemsPresenter
+            {
+                [!ItemsPresenter.ItemsPanelProperty] = new TemplateBinding(ItemsControl.ItemsPanelProperty),
+            }.Named(name, serviceProvider);
+        }
+
         /// <summary>A border in the templated parent's background, border brush, border thickness and corner radius around the child.</summary>
         public static Border TemplatedBorder(string name, IServiceProvider serviceProvider, Control child)
         {

@@ -24,10 +24,7 @@ namespace CompiledAvaloniaXaml
                     Background = Brushes.Transparent,
                     [!TemplatedControl.BorderBrushProperty] = new TemplateBinding(TabControlHelper.UnderlineBrushProperty),
                 }.Named("Underline", serviceProvider);
-                var items = new ItemsPresenter
-                {
-                    [!ItemsPresenter.ItemsPanelProperty] = new TemplateBinding(ItemsControl.ItemsPanelProperty),
-                }.Named("PART_ItemsPresenter", serviceProvider);
+                var items = TemplateParts.TemplatedItemsPresenter("PART_ItemsPresenter", serviceProvider);
                 var headerPanel = new Grid { Children = { underline, items } }.Named("HeaderPanelGrid", serviceProvider);
                 Place(headerPanel, 0);
                 var content = new ContentPresenter

@@ -1,8 +1,4 @@
 using System;
-using Avalonia.Controls;
-using Avalonia.Controls.Presenters;
-using Avalonia.Controls.Primitives;
-using Avalonia.Data;
 
 namespace CompiledAvaloniaXaml
 {
@@ -11,10 +7,7 @@ namespace CompiledAvaloniaXaml
     {
         public static object Build(IServiceProvider serviceProvider)
         {
-            var items = new ItemsPresenter
-            {
-                [!ItemsPresenter.ItemsPanelProperty] = new TemplateBinding(ItemsControl.ItemsPanelProperty),
-            }.Named("PART_ItemsPresenter", serviceProvider);
+            var items = TemplateParts.TemplatedItemsPresenter("PART_ItemsPresenter", serviceProvider);
             return TemplateParts.TemplatedBorder("PART_Border", serviceProvider, items);
         }
     }

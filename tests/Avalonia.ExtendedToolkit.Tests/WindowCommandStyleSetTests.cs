@@ -5,7 +5,10 @@ using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Shapes;
 using Avalonia.ExtendedToolkit.Controls;
+using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
+using Avalonia.Input;
+using Avalonia.Layout;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Markup.Xaml.Styling;
 using Avalonia.Media;
@@ -18,6 +21,7 @@ namespace Avalonia.ExtendedToolkit.Tests
     /// and the MetroWindow and OutlookBar toggle button XAML files (as Avalonia loads them).</summary>
     public class WindowCommandStyleSetTests
     {
+        private const string DefaultControls = "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/";
         private const string ExtendedControls = "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/";
 
         private static object Resource(Control control, string key) => control.FindResource(key);
@@ -124,6 +128,38 @@ namespace Avalonia.ExtendedToolkit.Tests
 
             commands.WindowState = WindowState.Normal;
             Assert.Same(maximise, maxPath.Data);
+        }
+
+        [AvaloniaFact]
+        public void WindowButtonCommands_buttons_maximise_restore_minimise_and_close_their_window_and_the_glyph_follows_it()
+        {
+            var commands = new WindowButtonCommands { HorizontalAlignment = HorizontalAlignment.Right, VerticalAlignment = VerticalAlignment.Top, Height = 30 };
+            var window = StyleSetHost.Show(commands, DefaultControls + "Controls.Buttons.xaml", ExtendedControls + "WindowButtonCommands.xaml");
+            var maxPath = commands.Part<Path>("PART_MaxPath");
+            var maximise = maxPath.Data;
+            var closed = false;
+            window.Closed += (_, _) => closed = true;
+
+            Click(window, commands.Part<Button>("PART_Max"));
+            Assert.Equal(WindowState.Maximized, window.WindowState);
+            Assert.NotSame(maximise, maxPath.Data);
+
+            Click(window, commands.Part<Button>("PART_Max"));
+            Assert.Equal(WindowState.Normal, window.WindowState);
+            Assert.Same(maximise, maxPath.Data);
+
+            Click(window, commands.Part<Button>("PART_Min"));
+            Assert.Equal(WindowState.Minimized, window.WindowState);
+            Click(window, commands.Part<Button>("PART_Close"));
+            Assert.True(closed);
+        }
+
+        private static void Click(Window window, Button button)
+        {
+            window.UpdateLayout();
+            var centre = button.TranslatePoint(new Point(button.Bounds.Width / 2, button.Bounds.Height / 2), window).Value;
+            window.MouseDown(centre, MouseButton.Left);
+            window.MouseUp(centre, MouseButton.Left);
         }
 
         [AvaloniaFact]

@@ -33,7 +33,8 @@ namespace Avalonia.ExtendedToolkit.Example
                 },
             },
             new MetroCheckBox { Content = "Checked", IsChecked = true },
-            new MetroCheckBox { Content = "Unchecked", IsChecked = false },
+            new MetroCheckBox { Content = "Unchecked, right to left", IsChecked = false, ContentDirection = Controls.FlowDirection.RightToLeft },
+            new MetroCheckBox { Content = "Indeterminate", IsThreeState = true, IsChecked = null },
             new ComboBox { ItemsSource = new[] { "One", "Two", "Three" }, SelectedIndex = 0, Width = 160 });
     }
 }

@@ -43,6 +43,7 @@ namespace Avalonia.ExtendedToolkit.Example
             },
             Tabs(Dock.Top),
             Tabs(Dock.Left),
+            Tabs(Dock.Right),
             Including(new ListBox { Height = 75, ItemsSource = new[] { "Alpha", "Beta", "Gamma" }, SelectedIndex = 1 },
                 "avares://Avalonia.ExtendedToolkit/ListBox.xaml"),
             new Calendar { SelectedDate = DateTime.Today.AddDays(DateTime.Today.Day > 1 ? -1 : 1) },

@@ -32,6 +32,6 @@ namespace Avalonia.ExtendedToolkit.Example
             new StatusBarItem { Content = "Status bar item: ready" },
             new ProgressBar { Value = 65 },
             new MetroRadioButton { Content = "First choice", GroupName = "choice", IsChecked = true },
-            new MetroRadioButton { Content = "Second choice", GroupName = "choice" });
+            new MetroRadioButton { Content = "Second choice, right to left", GroupName = "choice", ContentDirection = Controls.FlowDirection.RightToLeft });
     }
 }

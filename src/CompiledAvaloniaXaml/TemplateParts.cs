@@ -7,6 +7,7 @@ using Avalonia.Controls.Primitives;
 using Avalonia.Data;
 using Avalonia.Data.Converters;
 using Avalonia.ExtendedToolkit.Controls;
+using Avalonia.ExtendedToolkit.Converters;
 
 namespace CompiledAvaloniaXaml
 {
@@ -92,6 +93,21 @@ namespace CompiledAvaloniaXaml
                 RelativeSource = new RelativeSource(RelativeSourceMode.TemplatedParent),
                 Converter = converter,
             };
+        }
+
+        /// <summary>Gives the definition of the template's grid the size that the style sets name for it (by name) at the
+        /// templated parent's property at the path, else the template's own size. The binding goes through the grid:
+        /// a definition has no templated parent, and no style reaches it.</summary>
+        public static T Sized<T>(this T definition, Grid grid, string path, string name, GridLength templateSize) where T : DefinitionBase
+        {
+            definition.Bind(definition is ColumnDefinition ? ColumnDefinition.WidthProperty : RowDefinition.HeightProperty, new Binding("TemplatedParent." + path)
+            {
+                Source = grid,
+                Converter = DefinitionSizeConverter.Instance,
+                ConverterParameter = name,
+                FallbackValue = templateSize,
+            });
+            return definition;
         }
 
         /// <summary>The templated parent's content, upper-cased when its casing property says so.</summary>

@@ -125,7 +125,7 @@ namespace Avalonia.ExtendedToolkit.Tests
         }
 
         [AvaloniaFact]
-        public void CheckBox_shows_its_check_box_grid_and_content_and_dims_when_disabled()
+        public void CheckBox_shows_its_check_box_grid_and_content_hides_the_glyph_unless_checked_and_dims_when_disabled()
         {
             var checkBox = new MetroCheckBox { Content = "Remember", IsChecked = true };
             StyleSetHost.Show(checkBox, DefaultControls + "Controls.CheckBox.xaml");
@@ -137,20 +137,29 @@ namespace Avalonia.ExtendedToolkit.Tests
             Assert.Equal("Remember", content.Content);
             Assert.Equal(ThemeColor(checkBox, "MahApps.Brushes.CheckBox"), ((ISolidColorBrush)normal.BorderBrush).Color);
             Assert.Equal(0, disabled.Opacity);
+            Assert.True(checkBox.Part<Path>("checkBox").IsVisible);
 
+            checkBox.IsChecked = null;
+            Assert.False(checkBox.Part<Path>("checkBox").IsVisible);
             checkBox.IsEnabled = false;
             Assert.Equal(1, disabled.Opacity);
             Assert.Equal(0.55, content.Opacity);
         }
 
         [AvaloniaFact]
-        public void CheckBox_RightToLeft_moves_the_check_box_after_the_content()
+        public void CheckBox_RightToLeft_moves_the_check_box_after_the_whole_content()
         {
             var checkBox = new MetroCheckBox { Content = "Remember", ContentDirection = Controls.FlowDirection.RightToLeft };
             StyleSetHost.Show(checkBox, DefaultControls + "Controls.CheckBox.xaml");
-            Assert.Equal(1, Grid.GetColumn(checkBox.Part<Grid>("PART_CHECKBOX")));
-            Assert.Equal(0, Grid.GetColumn(checkBox.Part<ContentPresenter>("contentPresenter")));
+            var box = checkBox.Part<Grid>("PART_CHECKBOX");
+            var content = checkBox.Part<ContentPresenter>("contentPresenter");
+            Assert.Equal(1, Grid.GetColumn(box));
+            Assert.Equal(0, Grid.GetColumn(content));
             Assert.Equal(new Thickness(0, 0, 6, 0), checkBox.Padding);
+            var laidOut = content.Bounds.Size;
+            content.Measure(Size.Infinity);
+            Assert.Equal(content.DesiredSize.Deflate(content.Margin), laidOut);
+            Assert.True(content.Bounds.Right < box.Bounds.Left);
         }
 
         [AvaloniaFact]

@@ -98,7 +98,7 @@ namespace Avalonia.ExtendedToolkit.Tests
         }
 
         [AvaloniaFact]
-        public void TabControl_placement_moves_the_header_and_content_panels_and_the_underline()
+        public void TabControl_placement_moves_and_sizes_the_header_and_content_panels_and_the_underline()
         {
             var tabs = new TabControl { TabStripPlacement = Dock.Left, ItemsSource = new[] { new TabItem { Header = "One" } } };
             StyleSetHost.Show(tabs, DefaultControls + "Controls.TabControl.xaml");
@@ -108,6 +108,14 @@ namespace Avalonia.ExtendedToolkit.Tests
             Assert.Equal(new Thickness(2, 2, 0, 2), header.Margin);
             Assert.Equal((0, 1), (Grid.GetRow(content), Grid.GetColumn(content)));
             Assert.Equal(Dock.Right, tabs.Part<Underline>("Underline").Placement);
+            Assert.True(content.Bounds.Width > 0);
+            Assert.Equal(header.Bounds.Right, content.Bounds.Left);
+            var headerWidth = header.Bounds.Width;
+
+            tabs.TabStripPlacement = Dock.Right;
+            tabs.UpdateLayout();
+            Assert.Equal(headerWidth, header.Bounds.Width);
+            Assert.Equal(header.Bounds.Left, content.Bounds.Right);
 
             tabs.TabStripPlacement = Dock.Bottom;
             Assert.Equal((1, 0), (Grid.GetRow(header), Grid.GetColumn(header)));

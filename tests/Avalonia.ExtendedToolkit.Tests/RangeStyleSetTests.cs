@@ -162,13 +162,19 @@ namespace Avalonia.ExtendedToolkit.Tests
         }
 
         [AvaloniaFact]
-        public void RadioButton_RightToLeft_moves_the_ring_after_the_content()
+        public void RadioButton_RightToLeft_moves_the_ring_after_the_whole_content()
         {
             var radio = new MetroRadioButton { Content = "First", ContentDirection = Controls.FlowDirection.RightToLeft };
             StyleSetHost.Show(radio, DefaultControls + "Controls.RadioButton.xaml");
-            Assert.Equal(1, Grid.GetColumn(radio.Part<Grid>("PART_CHECKBOX")));
-            Assert.Equal(0, Grid.GetColumn(radio.Part<ContentPresenter>("contentPresenter")));
+            var ring = radio.Part<Grid>("PART_CHECKBOX");
+            var content = radio.Part<ContentPresenter>("contentPresenter");
+            Assert.Equal(1, Grid.GetColumn(ring));
+            Assert.Equal(0, Grid.GetColumn(content));
             Assert.Equal(new Thickness(0, 0, 6, 0), radio.Padding);
+            var laidOut = content.Bounds.Size;
+            content.Measure(Size.Infinity);
+            Assert.Equal(content.DesiredSize.Deflate(content.Margin), laidOut);
+            Assert.True(content.Bounds.Right < ring.Bounds.Left);
         }
     }
 }

@@ -37,12 +37,12 @@ namespace CompiledAvaloniaXaml
                 }.Named("PART_SelectedContentHost", serviceProvider);
                 var contentPanel = TemplateParts.TemplatedBorder("ContentPanel", serviceProvider, content);
                 Place(contentPanel, 1);
-                return new Grid
-                {
-                    RowDefinitions = { new RowDefinitionExt { Height = GridLength.Auto }, new RowDefinitionExt { Height = GridLength.Star } },
-                    ColumnDefinitions = { new ColumnDefinitionExt { Width = GridLength.Star }, new ColumnDefinitionExt { Width = new GridLength(0) } },
-                    Children = { headerPanel, contentPanel },
-                }.Named("Grid", serviceProvider);
+                var grid = new Grid { Children = { headerPanel, contentPanel } }.Named("Grid", serviceProvider);
+                grid.RowDefinitions.Add(new RowDefinitionExt().Sized(grid, nameof(TabControl.TabStripPlacement), "RowDefinition0", GridLength.Auto));
+                grid.RowDefinitions.Add(new RowDefinitionExt().Sized(grid, nameof(TabControl.TabStripPlacement), "RowDefinition1", GridLength.Star));
+                grid.ColumnDefinitions.Add(new ColumnDefinitionExt().Sized(grid, nameof(TabControl.TabStripPlacement), "ColumnDefinition0", GridLength.Star));
+                grid.ColumnDefinitions.Add(new ColumnDefinitionExt().Sized(grid, nameof(TabControl.TabStripPlacement), "ColumnDefinition1", new GridLength(0)));
+                return grid;
             }
 
             /// <summary>Puts the panel in column 0 of the row, at Template priority so the placement styles move it.</summary>

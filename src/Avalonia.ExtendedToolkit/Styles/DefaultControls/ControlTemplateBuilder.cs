@@ -5,6 +5,7 @@ using Avalonia.Controls.Presenters;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Shapes;
 using Avalonia.Data;
+using Avalonia.Data.Converters;
 using Avalonia.ExtendedToolkit;
 using Avalonia.Layout;
 using Avalonia.Media;
@@ -16,6 +17,7 @@ namespace CompiledAvaloniaXaml
     internal static class ControlTemplateBuilder
     {
         private static readonly Geometry CheckGlyph = Geometry.Parse("M 0,5 L 4,9 L 11,1");
+        private static readonly IValueConverter IsTrue = new FuncValueConverter<bool?, bool>(isChecked => isChecked == true);
 
         public static object Build(IServiceProvider serviceProvider)
         {
@@ -34,14 +36,14 @@ namespace CompiledAvaloniaXaml
                 HorizontalAlignment = HorizontalAlignment.Center,
                 VerticalAlignment = VerticalAlignment.Center,
                 [!Shape.StrokeProperty] = new TemplateBinding(TemplatedControl.ForegroundProperty),
-                [!Visual.IsVisibleProperty] = TemplateParts.TemplatedParent(nameof(CheckBox.IsChecked)),
+                [!Visual.IsVisibleProperty] = TemplateParts.TemplatedParent(nameof(CheckBox.IsChecked), IsTrue),
             }.Named("checkBox", serviceProvider);
             return Compose(serviceProvider, normal, check, null);
         }
 
         /// <summary>The parts that MetroCheckBox and MetroRadioButton share: the glyph grid (the given normal
         /// and check parts under the disabled overlay, with the given corners) in column 0 at Template priority,
-        /// the content in column 1, and the root grid with the 18-wide and star columns.</summary>
+        /// the content in column 1, and the root grid with the 18-wide and star columns, swapped for RightToLeft.</summary>
         internal static Grid Compose(IServiceProvider serviceProvider, Control normal, Control check, CornerRadius? disabledCornerRadius)
         {
             var disabled = new Border
@@ -68,12 +70,14 @@ namespace CompiledAvaloniaXaml
                 [!Layoutable.VerticalAlignmentProperty] = new TemplateBinding(ContentControl.VerticalContentAlignmentProperty),
             }.Named("contentPresenter", serviceProvider);
             contentPresenter.SetValue(Grid.ColumnProperty, 1, BindingPriority.Template);
-            return new Grid
+            var root = new Grid
             {
                 Background = Brushes.Transparent,
-                ColumnDefinitions = { new ColumnDefinitionExt { Width = new GridLength(18) }, new ColumnDefinitionExt { Width = GridLength.Star } },
                 Children = { checkBoxGrid, contentPresenter },
             }.Named("root", serviceProvider);
+            root.ColumnDefinitions.Add(new ColumnDefinitionExt().Sized(root, "ContentDirection", "LeftCol", new GridLength(18)));
+            root.ColumnDefinitions.Add(new ColumnDefinitionExt().Sized(root, "ContentDirection", "RightCol", GridLength.Star));
+            return root;
         }
     }
 }

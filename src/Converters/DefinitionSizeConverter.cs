@@ -32,7 +32,7 @@ namespace Avalonia.ExtendedToolkit.Converters
 
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return value != null && StyledSizes.TryGetValue((parameter as string, value), out var size) ? size : AvaloniaProperty.UnsetValue;
+            return StyledSizes.TryGetValue((parameter as string, value), out var size) ? size : AvaloniaProperty.UnsetValue;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

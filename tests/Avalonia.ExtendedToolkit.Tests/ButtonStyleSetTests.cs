@@ -21,8 +21,6 @@ namespace Avalonia.ExtendedToolkit.Tests
         private const string Buttons = DefaultControls + "Controls.Buttons.xaml";
         private const string DropDown = "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/DropDownButton.xaml";
 
-        private static Point Center(Control control) => control.TranslatePoint(new Point(control.Bounds.Width / 2, control.Bounds.Height / 2), control.GetVisualRoot() as Visual).Value;
-
         [AvaloniaFact]
         public void MetroButton_shows_its_border_and_upper_cased_content_and_dims_when_disabled()
         {
@@ -47,9 +45,9 @@ namespace Avalonia.ExtendedToolkit.Tests
             var window = StyleSetHost.Show(button, Buttons);
             var border = button.Part<Border>("Border");
 
-            window.MouseMove(Center(button));
+            window.MouseMove(StyleSetHost.Centre(button, window));
             Assert.Same(button.FindResource("MahApps.Brushes.Gray8"), border.Background);
-            window.MouseDown(Center(button), MouseButton.Left);
+            window.MouseDown(StyleSetHost.Centre(button, window), MouseButton.Left);
             Assert.Same(button.FindResource("MahApps.Brushes.Gray7"), border.Background);
         }
 
@@ -77,7 +75,7 @@ namespace Avalonia.ExtendedToolkit.Tests
             Assert.Equal(0.8, content.Opacity);
             Assert.Equal(34, button.Width);
 
-            window.MouseMove(Center(button));
+            window.MouseMove(StyleSetHost.Centre(button, window));
             Assert.Equal(1, content.Opacity);
             Assert.Same(button.FindResource("MahApps.Brushes.SemiTransparentWhite"), button.Background);
         }

@@ -20,9 +20,6 @@ namespace Avalonia.ExtendedToolkit.Tests
     {
         private const string DefaultControls = "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/";
 
-        private static Point Centre(Visual visual, Window window) =>
-            visual.TranslatePoint(new Point(visual.Bounds.Width / 2, visual.Bounds.Height / 2), window).Value;
-
         [AvaloniaFact]
         public void Slider_paints_its_track_and_thumb_from_SliderHelper_and_dragging_the_thumb_changes_the_value()
         {
@@ -37,7 +34,7 @@ namespace Avalonia.ExtendedToolkit.Tests
             Assert.Same(slider.FindResource("MahApps.Brushes.Gray2"), thumb.Background);
             Assert.Equal(new Size(10, 16), thumb.Bounds.Size);
 
-            var start = Centre(thumb, window);
+            var start = StyleSetHost.Centre(thumb, window);
             window.MouseDown(start, MouseButton.Left);
             Assert.True(thumb.IsDragging);
             window.MouseMove(start + new Point(95, 0));
@@ -55,7 +52,7 @@ namespace Avalonia.ExtendedToolkit.Tests
             var thumb = slider.Part<MetroThumb>("VerticalThumb");
             Assert.Equal(new Size(16, 10), thumb.Bounds.Size);
 
-            var start = Centre(thumb, window);
+            var start = StyleSetHost.Centre(thumb, window);
             window.MouseMove(start);
             Assert.Same(slider.FindResource("MahApps.Brushes.Gray5"), thumb.Background);
             window.MouseDown(start, MouseButton.Left);
@@ -154,10 +151,10 @@ namespace Avalonia.ExtendedToolkit.Tests
             var window = StyleSetHost.Show(radio, DefaultControls + "Controls.RadioButton.xaml");
             var ring = radio.Part<Ellipse>("normal");
 
-            window.MouseMove(Centre(ring, window));
+            window.MouseMove(StyleSetHost.Centre(ring, window));
             Assert.Same(radio.FindResource("MahApps.Brushes.CheckBox.MouseOver"), ring.Stroke);
 
-            window.MouseDown(Centre(ring, window), MouseButton.Left);
+            window.MouseDown(StyleSetHost.Centre(ring, window), MouseButton.Left);
             Assert.Same(radio.FindResource("MahApps.Brushes.Highlight"), ring.Stroke);
         }
 

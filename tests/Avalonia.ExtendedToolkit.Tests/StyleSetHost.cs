@@ -23,6 +23,10 @@ namespace Avalonia.ExtendedToolkit.Tests
             return window;
         }
 
+        /// <summary>The visual's centre, in the window's coordinates (where the headless pointer events land).</summary>
+        public static Point Centre(Visual visual, Window window) =>
+            visual.TranslatePoint(new Point(visual.Bounds.Width / 2, visual.Bounds.Height / 2), window).Value;
+
         /// <summary>The named part of the control's template, which must be exactly of type T.</summary>
         public static T Part<T>(this TemplatedControl control, string name) where T : Control
         {

@@ -157,7 +157,7 @@ namespace Avalonia.ExtendedToolkit.Tests
         private static void Click(Window window, Button button)
         {
             window.UpdateLayout();
-            var centre = button.TranslatePoint(new Point(button.Bounds.Width / 2, button.Bounds.Height / 2), window).Value;
+            var centre = StyleSetHost.Centre(button, window);
             window.MouseDown(centre, MouseButton.Left);
             window.MouseUp(centre, MouseButton.Left);
         }

@@ -2,6 +2,7 @@ using Avalonia.Controls;
 using Avalonia.Controlz.Controls;
 using Avalonia.ExtendedToolkit.Controls;
 using Avalonia.Layout;
+using Avalonia.Markup.Xaml.MarkupExtensions;
 using TickPlacement = Avalonia.Controlz.Controls.TickPlacement;
 
 namespace Avalonia.ExtendedToolkit.Example
@@ -29,7 +30,8 @@ namespace Avalonia.ExtendedToolkit.Example
                     },
                 },
             },
-            new StatusBarItem { Content = "Status bar item: ready" },
+            // its ideal (light) foreground is meant for a status bar on the accent
+            new StatusBarItem { Content = "Status bar item: ready", [!StatusBarItem.BackgroundProperty] = new DynamicResourceExtension("MahApps.Brushes.Accent") },
             new ProgressBar { Value = 65 },
             new MetroRadioButton { Content = "First choice", GroupName = "choice", IsChecked = true },
             new MetroRadioButton { Content = "Second choice, right to left", GroupName = "choice", ContentDirection = Controls.FlowDirection.RightToLeft });

@@ -108,7 +108,7 @@ namespace CompiledAvaloniaXaml
                 "MahApps.Brushes.DataGrid.HighlightText"));
 
             __styles.Add(StateStyle(
-                Selectors.Class(Selectors.Class(Selectors.OfType(null, typeof(DataGridCell)), ":selected"), ":inactive"),
+                Selectors.Class(Selectors.OfType(Selectors.Descendant(Selectors.Not(Selectors.OfType(null, typeof(DataGrid)), Selectors.Class(null, ":focus-within"))), typeof(DataGridCell)), ":selected"),
                 TemplatedControl.ForegroundProperty,
                 "MahApps.Brushes.DataGrid.InactiveSelectionHighlightText"));
 

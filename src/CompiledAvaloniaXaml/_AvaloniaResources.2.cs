@@ -151,7 +151,7 @@ namespace CompiledAvaloniaXaml
 
             style = new Style();
             context.PushParent(style);
-            style.Selector = Selectors.Class(Selectors.Class(Selectors.OfType(null, typeof(DataGridRow)), ":selected"), ":isactive");
+            style.Selector = Selectors.Class(Selectors.OfType(Selectors.Descendant(Selectors.Not(Selectors.OfType(null, typeof(DataGrid)), Selectors.Class(null, ":focus-within"))), typeof(DataGridRow)), ":selected");
             setter = new Setter();
             context.PushParent(setter);
             setter.Property = TemplatedControl.BackgroundProperty;

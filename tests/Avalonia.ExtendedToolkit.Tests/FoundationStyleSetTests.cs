@@ -86,6 +86,7 @@ namespace Avalonia.ExtendedToolkit.Tests
             Assert.Equal(new Thickness(0, 0, 1, 0), header.BorderThickness);
 
             grid.SelectedIndex = 0;
+            grid.Focus();
             grid.UpdateLayout();
             var row = grid.GetVisualDescendants().OfType<DataGridRow>().First(r => r.IsSelected);
             Assert.Equal(ThemeColor(grid, "MahApps.Brushes.DataGrid.Highlight"), ((ISolidColorBrush)row.Background).Color);

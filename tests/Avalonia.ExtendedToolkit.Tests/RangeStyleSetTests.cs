@@ -107,7 +107,7 @@ namespace Avalonia.ExtendedToolkit.Tests
             var presenter = item.Part<ContentPresenter>("PART_ContentPresenter");
             Assert.Equal("Ready", presenter.Content);
             Assert.Equal(new Thickness(3), presenter.Padding);
-            Assert.Same(item.FindResource("MahApps.Brushes.IdealForeground"), item.Part<Border>("ItemBorder").BorderBrush);
+            Assert.Same(item.FindResource("MahApps.Brushes.IdealForeground"), presenter.Foreground);
 
             item.IsEnabled = false;
             Assert.Same(item.FindResource("MahApps.Brushes.Gray2"), item.Foreground);

@@ -73,7 +73,8 @@ namespace Avalonia.ExtendedToolkit.Tests
         {
             var toggle = new ToggleButton { Content = "Pin", IsChecked = true, Classes = { "WindowCommands" } };
             var overflow = new ToggleButton { IsChecked = true, Classes = { "ToolBarOverflow" } };
-            var commands = ShowCommands(toggle, overflow);
+            var label = new ContentControl { Content = "Title", IsEnabled = false, Classes = { "WindowCommands" } };
+            var commands = ShowCommands(toggle, overflow, label);
             var item = commands.GetVisualDescendants().OfType<WindowCommandsItem>().First();
             item.IsSeparatorVisible = false;
 
@@ -81,6 +82,8 @@ namespace Avalonia.ExtendedToolkit.Tests
             Assert.Equal(0.8, toggle.Part<ContentControlEx>("PART_ContentPresenter").Opacity);
             Assert.Same(Resource(commands, "MahApps.Brushes.Gray2"), overflow.Part<Grid>("Bd").Background);
             Assert.Equal(Colors.White, ((ISolidColorBrush)overflow.Part<Path>("Arrow").Fill).Color);
+            Assert.Equal(new Thickness(8, 0), label.Padding);
+            Assert.Same(Resource(commands, "MahApps.Brushes.Gray4"), label.Foreground);
         }
 
         [AvaloniaFact]
@@ -112,7 +115,7 @@ namespace Avalonia.ExtendedToolkit.Tests
         }
 
         [AvaloniaFact]
-        public void WindowButtonCommands_restore_glyph_when_maximized_and_close_disabled_while_a_dialog_is_open()
+        public void WindowButtonCommands_restore_glyph_when_maximized_and_close_disabled_while_a_dialog_is_open_unless_allowed()
         {
             var commands = new WindowButtonCommands();
             StyleSetHost.Show(commands, ExtendedControls + "WindowButtonCommands.xaml");
@@ -124,6 +127,8 @@ namespace Avalonia.ExtendedToolkit.Tests
             commands.WindowState = WindowState.Maximized;
             commands.IsAnyDialogOpen = true;
             Assert.NotSame(maximise, maxPath.Data);
+            Assert.True(close.IsEnabled);
+            commands.IsCloseButtonEnabledWithDialog = false;
             Assert.False(close.IsEnabled);
 
             commands.WindowState = WindowState.Normal;

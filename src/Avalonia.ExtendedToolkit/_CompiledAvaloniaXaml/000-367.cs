@@ -57,7 +57,7 @@ namespace CompiledAvaloniaXaml
                 }
             });
 
-            styles.Add(new Style(x => x.OfType<ContentControl>().Class(":WindowCommands"))
+            styles.Add(new Style(x => x.OfType<ContentControl>().Class("WindowCommands"))
             {
                 Setters =
                 {
@@ -69,7 +69,7 @@ namespace CompiledAvaloniaXaml
                 }
             });
 
-            styles.Add(new Style(x => x.OfType<ContentControl>().Class(":WindowCommands").Class(":disabled"))
+            styles.Add(new Style(x => x.OfType<ContentControl>().Class("WindowCommands").Class(":disabled"))
             {
                 Setters =
                 {

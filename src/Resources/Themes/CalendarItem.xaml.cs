@@ -21,7 +21,7 @@ namespace CompiledAvaloniaXaml
 
             styles.Add(CalendarButtonTemplateStyle("CalendarItemNext", NextButtonTemplate.Build, serviceProvider));
             styles.Add(CalendarPartStyle(CalendarButtonSelector("CalendarItemNext"), ":pointerover", typeof(Path), "path", Visual.OpacityProperty, 1d));
-            styles.Add(CalendarPartStyle(CalendarButtonSelector("CalendarItemNext"), ":disabled", typeof(Path), "path", Visual.OpacityProperty, 0.2));
+            styles.Add(CalendarPartStyle(CalendarButtonSelector("CalendarItemNext"), ":disabled", typeof(Path), "path", Visual.OpacityProperty, 0.5));
 
             styles.Add(CalendarButtonTemplateStyle("CalendarItemHeader", HeaderButtonTemplate.Build, serviceProvider));
             styles.Add(CalendarPartStyle(CalendarButtonSelector("CalendarItemHeader"), ":pointerover", typeof(ContentPresenter), "buttonContent", Visual.OpacityProperty, 1d));

@@ -131,7 +131,7 @@ namespace CompiledAvaloniaXaml
                                         Selectors.OfType((Selector)null, typeof(WindowButtonCommands)),
                                         WindowButtonCommands.IsCloseButtonEnabledProperty, true),
                                     WindowButtonCommands.IsAnyDialogOpenProperty, true),
-                                WindowButtonCommands.IsCloseButtonEnabledWithDialogProperty, true)),
+                                WindowButtonCommands.IsCloseButtonEnabledWithDialogProperty, false)),
                         typeof(Avalonia.Controls.Button)),
                     "PART_Close")
             };

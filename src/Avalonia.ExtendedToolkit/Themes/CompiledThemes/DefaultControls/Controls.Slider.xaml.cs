@@ -202,7 +202,7 @@ namespace CompiledAvaloniaXaml
                 verticalHover.Template().OfType(typeof(RepeatButton)).Name("PART_IncreaseButton"),
                 new Setter(TemplatedControl.ForegroundProperty, BindToTemplatedSlider(context, "(Controls:SliderHelper.TrackFillHoverBrush)"))));
 
-            var verticalDecreasePressed = verticalHover.Template().OfType(typeof(RepeatButton)).Name("PART_DecreaseButton").Class(":pressed");
+            var verticalDecreasePressed = vertical.Template().OfType(typeof(RepeatButton)).Name("PART_DecreaseButton").Class(":pressed");
 
             styles.Add(CreateSliderStyle(
                 verticalDecreasePressed.Template().OfType(typeof(Thumb)).Name("VerticalThumb"),
@@ -216,7 +216,7 @@ namespace CompiledAvaloniaXaml
                 verticalDecreasePressed.Descendant().OfType(typeof(RepeatButton)).Name("PART_IncreaseButton"),
                 new Setter(TemplatedControl.ForegroundProperty, BindToTemplatedSlider(context, "(Controls:SliderHelper.TrackFillPressedBrush)"))));
 
-            var verticalIncreasePressed = verticalHover.Template().OfType(typeof(RepeatButton)).Name("PART_IncreaseButton").Class(":pressed");
+            var verticalIncreasePressed = vertical.Template().OfType(typeof(RepeatButton)).Name("PART_IncreaseButton").Class(":pressed");
 
             styles.Add(CreateSliderStyle(
                 verticalIncreasePressed.Template().OfType(typeof(Thumb)).Name("VerticalThumb"),

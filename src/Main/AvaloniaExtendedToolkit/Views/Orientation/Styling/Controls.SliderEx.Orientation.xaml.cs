@@ -124,12 +124,12 @@ namespace CompiledAvaloniaXaml
             AddSliderBindingStyle(context, styles, SliderTemplatePart(verticalHover, typeof(RepeatButton), "PART_DecreaseButton"), TemplatedControl.ForegroundProperty, "(Controls:SliderHelper.TrackValueFillHoverBrush)");
             AddSliderBindingStyle(context, styles, SliderTemplatePart(verticalHover, typeof(RepeatButton), "PART_IncreaseButton"), TemplatedControl.ForegroundProperty, "(Controls:SliderHelper.TrackFillHoverBrush)");
 
-            Selector verticalDecreasePressed = Selectors.Class(SliderTemplatePart(verticalHover, typeof(RepeatButton), "PART_DecreaseButton"), ":pressed");
+            Selector verticalDecreasePressed = Selectors.Class(SliderTemplatePart(vertical, typeof(RepeatButton), "PART_DecreaseButton"), ":pressed");
             AddSliderBindingStyle(context, styles, SliderTemplatePart(verticalDecreasePressed, typeof(Thumb), "VerticalThumb"), TemplatedControl.BackgroundProperty, "(Controls:SliderHelper.ThumbFillPressedBrush)");
             AddSliderBindingStyle(context, styles, verticalDecreasePressed, TemplatedControl.ForegroundProperty, "(Controls:SliderHelper.TrackValueFillPressedBrush)");
             AddSliderBindingStyle(context, styles, SliderDescendantPart(verticalDecreasePressed, typeof(RepeatButton), "PART_IncreaseButton"), TemplatedControl.ForegroundProperty, "(Controls:SliderHelper.TrackFillPressedBrush)");
 
-            Selector verticalIncreasePressed = Selectors.Class(SliderTemplatePart(verticalHover, typeof(RepeatButton), "PART_IncreaseButton"), ":pressed");
+            Selector verticalIncreasePressed = Selectors.Class(SliderTemplatePart(vertical, typeof(RepeatButton), "PART_IncreaseButton"), ":pressed");
             AddSliderBindingStyle(context, styles, SliderTemplatePart(verticalIncreasePressed, typeof(Thumb), "VerticalThumb"), TemplatedControl.BackgroundProperty, "(Controls:SliderHelper.ThumbFillPressedBrush)");
             AddSliderBindingStyle(context, styles, SliderDescendantPart(verticalIncreasePressed, typeof(RepeatButton), "PART_DecreaseButton"), TemplatedControl.ForegroundProperty, "(Controls:SliderHelper.TrackValueFillPressedBrush)");
             AddSliderBindingStyle(context, styles, verticalIncreasePressed, TemplatedControl.ForegroundProperty, "(Controls:SliderHelper.TrackFillPressedBrush)");

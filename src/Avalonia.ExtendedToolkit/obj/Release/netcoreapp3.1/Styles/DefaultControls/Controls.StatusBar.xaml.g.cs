@@ -21,7 +21,7 @@ namespace CompiledAvaloniaXaml {
                         typeof(global::Avalonia.Controlz.Controls.StatusBarItem));
             
             itemStyle.Setters.Add(new global::Avalonia.Styling.Setter(
-                        global::Avalonia.Controls.Primitives.TemplatedControl.BorderBrushProperty,
+                        global::Avalonia.Controls.Primitives.TemplatedControl.ForegroundProperty,
                         new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension(
                                 "MahApps.Brushes.IdealForeground")));
             

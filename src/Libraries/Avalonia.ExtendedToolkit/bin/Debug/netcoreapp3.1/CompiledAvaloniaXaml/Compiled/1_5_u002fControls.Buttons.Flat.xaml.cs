@@ -67,7 +67,7 @@ namespace CompiledAvaloniaXaml {
             AddDynamicResourceSetter(__context, flatToggleButtonCheckedPointerOver, TemplatedControl.ForegroundProperty, "MahApps.Brushes.FlatButton.PressedForeground");
             EndStyle(__context, rootInstance, flatToggleButtonCheckedPointerOver);
 
-            var flatToggleButtonPressedChecked = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.Class(Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":pressed"), ":checked"), ":pressed"));
+            var flatToggleButtonPressedChecked = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":pressed"));
             AddDynamicResourceSetter(__context, flatToggleButtonPressedChecked, TemplatedControl.BackgroundProperty, "MahApps.Brushes.FlatButton.PressedBackground");
             AddDynamicResourceSetter(__context, flatToggleButtonPressedChecked, TemplatedControl.ForegroundProperty, "MahApps.Brushes.FlatButton.PressedForeground");
             EndStyle(__context, rootInstance, flatToggleButtonPressedChecked);

@@ -16,15 +16,15 @@ namespace CompiledAvaloniaXaml
     internal partial class DefaultControlStyles
     {
         /// <summary>The static XML namespace provider of BusyIndicator.xaml.</summary>
-        internal sealed class SharedServices : XmlNamespaceInfoProvider
+        internal sealed class BusyIndicatorNamespaceInfo : XmlNamespaceInfoProvider
         {
-            public static readonly SharedServices Singleton = new SharedServices();
+            public static readonly BusyIndicatorNamespaceInfo Singleton = new BusyIndicatorNamespaceInfo();
         }
 
         /// <summary>The BusyIndicator template: the content, and over it the overlay and a centred box with the
         /// busy content and a progress bar (half the indicator's width, by the set's ProgressBarWidthConverter);
         /// the IsContentVisible styles switch the named parts.</summary>
-        internal static class TemplateFactory
+        internal static class BusyIndicatorTemplate
         {
             public static object Build(IServiceProvider serviceProvider)
             {

@@ -6,7 +6,7 @@ namespace CompiledAvaloniaXaml
     {
         public static void PopulateStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider,new object[]{(object)global::CompiledAvaloniaXaml.DefaultControlStyles.SharedServices.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/BusyIndicator.xaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider,new object[]{(object)global::CompiledAvaloniaXaml.DefaultControlStyles.BusyIndicatorNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/BusyIndicator.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -116,7 +116,7 @@ namespace CompiledAvaloniaXaml
             templateSetter.Property = global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty;
             var template = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate();
             context.PushParent(template);
-            template.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.DefaultControlStyles.TemplateFactory.Build), context);
+            template.Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(global::CompiledAvaloniaXaml.DefaultControlStyles.BusyIndicatorTemplate.Build), context);
             context.PopParent();
             templateSetter.Value = template;
             context.PopParent();

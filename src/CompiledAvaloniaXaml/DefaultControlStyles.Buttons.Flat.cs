@@ -15,7 +15,7 @@ using Avalonia.Styling;
 namespace CompiledAvaloniaXaml {
     internal partial class DefaultControlStyles {
         public static void PopulateStyles2(IServiceProvider ix, Styles rootInstance) {
-            var __context = new XamlIlContext.Context<Styles>(ix, new object[] {FlatButtonsXamlContext.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.Buttons.Flat.xaml");
+            var __context = new XamlIlContext.Context<Styles>(ix, new object[] {FlatButtonsNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.Buttons.Flat.xaml");
             __context.RootObject = rootInstance;
             __context.IntermediateRoot = rootInstance;
             __context.PushParent(rootInstance);

@@ -19,7 +19,7 @@ namespace CompiledAvaloniaXaml
     {
         public static void Populate(IServiceProvider serviceProvider, Styles rootStyles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { SingletonProvider.Singleton },
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { ButtonsNamespaceInfo.Singleton },
                 "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.Buttons.xaml");
             context.RootObject = rootStyles;
             context.IntermediateRoot = rootStyles;

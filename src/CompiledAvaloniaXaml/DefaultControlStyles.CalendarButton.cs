@@ -10,7 +10,7 @@ namespace CompiledAvaloniaXaml
 
         public static void PopulateCalendarButtonStyles(System.IServiceProvider serviceProvider, Avalonia.Styling.Styles rootStyles)
         {
-            var ctx = new XamlIlContext.Context<Avalonia.Styling.Styles>(serviceProvider, new object[]{(object)SingletonServiceProvider.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.CalendarButton.xaml");
+            var ctx = new XamlIlContext.Context<Avalonia.Styling.Styles>(serviceProvider, new object[]{(object)CalendarButtonNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.CalendarButton.xaml");
             ctx.RootObject = rootStyles;
             ctx.IntermediateRoot = rootStyles;
             var root = rootStyles;
@@ -60,7 +60,7 @@ namespace CompiledAvaloniaXaml
             var template = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate();
             var templateParent = template;
             ctx.PushParent(templateParent);
-            templateParent.Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(TemplateBuilder.Build), (IServiceProvider)ctx);
+            templateParent.Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(CalendarButtonTemplate.Build), (IServiceProvider)ctx);
             ctx.PopParent();
             templateSetterTarget.Value = template;
             ctx.PopParent();

@@ -18,7 +18,7 @@ namespace CompiledAvaloniaXaml
 			global::XamlIlContext.Context<global::Avalonia.Styling.Styles> context =
 				new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[]
 				{
-					CalendarDayButtonSingletons.Singleton
+					CalendarDayButtonNamespaceInfo.Singleton
 				}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.CalendarDayButton.xaml");
 			context.RootObject = target;
 			context.IntermediateRoot = target;

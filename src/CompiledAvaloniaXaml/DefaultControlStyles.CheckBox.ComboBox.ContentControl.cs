@@ -60,7 +60,7 @@ namespace CompiledAvaloniaXaml
                     new Setter(Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty, new Avalonia.Markup.Xaml.Templates.ControlTemplate
                     {
                         Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(
-                            new Func<IServiceProvider, object>(ControlTemplateBuilder.Build), serviceProvider)
+                            new Func<IServiceProvider, object>(MetroCheckBoxTemplate.Build), serviceProvider)
                     })
                 }
             });

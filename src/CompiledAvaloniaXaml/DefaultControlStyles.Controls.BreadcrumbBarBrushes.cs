@@ -19,7 +19,7 @@ namespace CompiledAvaloniaXaml
         public static void PopulateDefaultControlStyles(global::System.IServiceProvider serviceProvider, Avalonia.Styling.Styles styles)
         {
             XamlIlContext.Context<Avalonia.Styling.Styles> context = new XamlIlContext.Context<Avalonia.Styling.Styles>(serviceProvider, new object[] {
-            DefaultControlsSingletons.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.xaml");
+            ControlsNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -129,7 +129,7 @@ namespace CompiledAvaloniaXaml
         public static void PopulateBreadcrumbBarBrushes(global::System.IServiceProvider serviceProvider, Avalonia.Styling.Styles styles)
         {
             XamlIlContext.Context<Avalonia.Styling.Styles> context = new XamlIlContext.Context<Avalonia.Styling.Styles>(serviceProvider, new object[] {
-            BreadcrumbBarBrushesSingletons.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/BreadcrumbBar/Brushes.xaml");
+            BreadcrumbBarBrushesNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/BreadcrumbBar/Brushes.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
 

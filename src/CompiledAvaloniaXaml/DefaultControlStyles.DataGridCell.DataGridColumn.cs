@@ -32,7 +32,7 @@ namespace CompiledAvaloniaXaml
 
         public static void PopulateCellStyles(IServiceProvider d, Styles __styles)
         {
-            var __context = new XamlIlContext.Context<Styles>(d, new object[] { CellResources.Singleton },
+            var __context = new XamlIlContext.Context<Styles>(d, new object[] { DataGridCellNamespaceInfo.Singleton },
                 "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.DataGridCell.xaml");
             __context.RootObject = __styles;
             __context.IntermediateRoot = __styles;
@@ -163,7 +163,7 @@ namespace CompiledAvaloniaXaml
 
         public static void PopulateColumnStyles(IServiceProvider d, Styles __styles)
         {
-            var __context = new XamlIlContext.Context<Styles>(d, new object[] { ColumnResources.Singleton },
+            var __context = new XamlIlContext.Context<Styles>(d, new object[] { DataGridColumnNamespaceInfo.Singleton },
                 "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.DataGridColumn.xaml");
             __context.RootObject = __styles;
             __context.IntermediateRoot = __styles;
@@ -204,7 +204,7 @@ namespace CompiledAvaloniaXaml
                 Property = Layoutable.WidthProperty,
                 Value = 8d,
             });
-            gripperStyle.Setters.Add(TemplateSetter(new Func<IServiceProvider, object>(ColumnHeaderTemplateBuilder.Build)));
+            gripperStyle.Setters.Add(TemplateSetter(new Func<IServiceProvider, object>(ColumnHeaderGripperTemplateBuilder.Build)));
             __context.PopParent();
             __styles.Add(gripperStyle);
 
@@ -259,7 +259,7 @@ namespace CompiledAvaloniaXaml
                 Property = ContentControl.VerticalContentAlignmentProperty,
                 Value = VerticalAlignment.Center,
             });
-            headerStyle.Setters.Add(TemplateSetter(new Func<IServiceProvider, object>(SortHeaderTemplateBuilder.Build)));
+            headerStyle.Setters.Add(TemplateSetter(new Func<IServiceProvider, object>(ColumnHeaderTemplateBuilder.Build)));
             __context.PopParent();
             __styles.Add(headerStyle);
 

@@ -18,7 +18,7 @@ namespace CompiledAvaloniaXaml
     {
         public static void PopulateStyles5(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { DataGridRowSingletons.Singleton, }, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.DataGridRow.xaml") { RootObject = styles, IntermediateRoot = styles };
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { DataGridRowNamespaceInfo.Singleton, }, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.DataGridRow.xaml") { RootObject = styles, IntermediateRoot = styles };
             context.PushParent(styles);
             Style style;
             Setter setter;

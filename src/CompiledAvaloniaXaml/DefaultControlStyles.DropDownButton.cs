@@ -17,7 +17,7 @@ namespace CompiledAvaloniaXaml
     {
         public static void AddDropDownButtonStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { ge.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/DropDownButton.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { DropDownButtonNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/DropDownButton.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -80,7 +80,7 @@ namespace CompiledAvaloniaXaml
             templateSetter.Property = TemplatedControl.TemplateProperty;
             var template = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate();
             context.PushParent(template);
-            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(gf.Build), context);
+            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(DropDownButtonTemplate.Build), context);
             context.PopParent();
             templateSetter.Value = template;
             context.PopParent();

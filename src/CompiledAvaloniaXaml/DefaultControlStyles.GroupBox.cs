@@ -13,7 +13,7 @@ namespace CompiledAvaloniaXaml
     {
         public static void PopulateStyles6(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { GroupBoxResourceProvider.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.GroupBox.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { GroupBoxNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.GroupBox.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -48,7 +48,7 @@ namespace CompiledAvaloniaXaml
             templateSetter.Property = TemplatedControl.TemplateProperty;
             var template = new ControlTemplate();
             context.PushParent(template);
-            template.Content = (Func<IServiceProvider, object>)XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(ControlTemplateBuilder2.Build), context);
+            template.Content = (Func<IServiceProvider, object>)XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(MetroGroupBoxTemplate.Build), context);
             context.PopParent();
             templateSetter.Value = template;
             context.PopParent();

@@ -22,7 +22,7 @@ namespace CompiledAvaloniaXaml
         public static void PopulateButtonStyles(IServiceProvider serviceProvider, Styles styles)
         {
             XamlIlContext.Context<Styles> context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] {
-            (object)ButtonStyleSingleton.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ButtonStyle.xaml"
+            (object)HamburgerButtonNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ButtonStyle.xaml"
             );
             context.RootObject = styles;
             context.IntermediateRoot = styles;
@@ -52,7 +52,7 @@ namespace CompiledAvaloniaXaml
             buttonStyle.Setters.Add(new Setter(Layoutable.MinWidthProperty, 75d));
             buttonStyle.Setters.Add(new Setter(TemplatedControl.TemplateProperty, new ControlTemplate
             {
-                Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(ButtonTemplateFactory.Build, context)
+                Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(HamburgerButtonTemplateFactory.Build, context)
             }));
             styles.Add(buttonStyle);
 
@@ -132,7 +132,7 @@ namespace CompiledAvaloniaXaml
         public static void PopulateListBoxStyles(IServiceProvider serviceProvider, Styles styles)
         {
             XamlIlContext.Context<Styles> context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] {
-            (object)ListBoxStyleSingleton.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ListBoxStyle.xaml"
+            (object)HamburgerListBoxNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ListBoxStyle.xaml"
             );
             context.RootObject = styles;
             context.IntermediateRoot = styles;
@@ -143,7 +143,7 @@ namespace CompiledAvaloniaXaml
             listBoxStyle.Setters.Add(new Setter(TemplatedControl.BorderBrushProperty, Brush.Parse("Transparent")));
             listBoxStyle.Setters.Add(new Setter(TemplatedControl.TemplateProperty, new ControlTemplate
             {
-                Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(ListBoxTemplateFactory.Build, context)
+                Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(HamburgerListBoxTemplateFactory.Build, context)
             }));
             styles.Add(listBoxStyle);
 

@@ -18,7 +18,7 @@ namespace CompiledAvaloniaXaml
     {
         public static void PopulateHamburgerToggleStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { HamburgerToggleStyleInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ToggleButtonStyle.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { HamburgerToggleNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ToggleButtonStyle.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -77,7 +77,7 @@ namespace CompiledAvaloniaXaml
 
         public static void PopulateMetroHeaderStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { MetroHeaderStyleInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/MetroHeader.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { MetroHeaderNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/MetroHeader.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -119,7 +119,7 @@ namespace CompiledAvaloniaXaml
 
         public static void PopulateMetroWindowStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { MetroWindowStyleInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/MetroWindow%20_old.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { MetroWindowNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/MetroWindow%20_old.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);

@@ -7,7 +7,7 @@ namespace CompiledAvaloniaXaml
     {
         static public void PopulateExpanderHeaderStyles(global::System.IServiceProvider d, global::Avalonia.Styling.Styles e)
         {   
-            var ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(d, new object[] { ExpanderHeaderXamlContext.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/ExplorerBar/OdcExpanderHeader.xaml");
+            var ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(d, new object[] { OdcExpanderHeaderNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/ExplorerBar/OdcExpanderHeader.xaml");
             ctx.RootObject = e;
             ctx.IntermediateRoot = e;
             var styles = e;
@@ -247,7 +247,7 @@ namespace CompiledAvaloniaXaml
         }
         static public void PopulateFlyoutsControlStyles(global::System.IServiceProvider d, global::Avalonia.Styling.Styles e)
         {   
-            var ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(d, new object[] { FlyoutsXamlContext.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/FlyoutsControl.xaml");
+            var ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(d, new object[] { FlyoutsControlNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/FlyoutsControl.xaml");
             ctx.RootObject = e;
             ctx.IntermediateRoot = e;
             var styles = e;

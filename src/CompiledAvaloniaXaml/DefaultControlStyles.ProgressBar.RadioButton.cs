@@ -31,7 +31,7 @@ namespace CompiledAvaloniaXaml
         public static void PopulateProgressBarStyles(IServiceProvider serviceProvider, Styles styles)
         {
             XamlIlContext.Context<Styles> context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] {
-                        ProgressBarXamlContext.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.ProgressBar.xaml");
+                        ProgressBarNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.ProgressBar.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -113,7 +113,7 @@ namespace CompiledAvaloniaXaml
         public static void PopulateRadioButtonStyles(IServiceProvider serviceProvider, Styles styles)
         {
             XamlIlContext.Context<Styles> context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] {
-                        RadioButtonXamlContext.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.RadioButton.xaml");
+                        RadioButtonNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.RadioButton.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);

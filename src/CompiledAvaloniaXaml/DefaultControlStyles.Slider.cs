@@ -19,7 +19,7 @@ namespace CompiledAvaloniaXaml
     {
         public static void Populate2(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { ServiceSingletons.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.Slider.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { SliderNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.Slider.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -33,7 +33,7 @@ namespace CompiledAvaloniaXaml
             styles.Add(CreateSliderStyle(
                 Selectors.OfType(null, typeof(MetroThumb)).Class("Slider"),
                 new Setter(TemplatedControl.BorderThicknessProperty, new Thickness(0)),
-                new Setter(TemplatedControl.TemplateProperty, CreateSliderTemplate(SliderTemplate.Build, context))));
+                new Setter(TemplatedControl.TemplateProperty, CreateSliderTemplate(SliderThumbTemplate.Build, context))));
 
             styles.Add(CreateSliderStyle(
                 Selectors.OfType(null, typeof(RepeatButton)).Class("HorizontalTrack"),

@@ -25,7 +25,7 @@ namespace CompiledAvaloniaXaml
         public static void PopulateStyles7(IServiceProvider serviceProvider, Styles styles)
         {
             XamlIlContext.Context<Styles> context = new XamlIlContext.Context<Styles>(serviceProvider, new object[]{
-            ServiceSingletons2.Singleton
+            SliderExNamespaceInfo.Singleton
             }, @"avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.SliderEx.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
@@ -40,13 +40,13 @@ namespace CompiledAvaloniaXaml
             Style metroThumbStyle = new Style();
             metroThumbStyle.Selector = Selectors.Class(Selectors.OfType(null, typeof(MetroThumb)), "Slider");
             metroThumbStyle.Setters.Add(new Setter(TemplatedControl.BorderThicknessProperty, Thickness.Parse("0")));
-            metroThumbStyle.Setters.Add(CreateSliderTemplateSetter(context, MetroThumbTemplate.Build, false));
+            metroThumbStyle.Setters.Add(CreateSliderTemplateSetter(context, SliderExThumbTemplate.Build, false));
             styles.Add(metroThumbStyle);
 
-            AddSliderTrackStyle(context, styles, "HorizontalTrack", null, HorizontalTrackTemplate2.Build);
-            AddSliderTrackStyle(context, styles, "HorizontalTrackValue", null, HorizontalTrackValueTemplate2.Build);
-            AddSliderTrackStyle(context, styles, "VerticalTrack", null, VerticalTrackTemplate2.Build);
-            AddSliderTrackStyle(context, styles, "VerticalTrackValue", "ThemeBorderLowBrush", VerticalTrackValueTemplate2.Build);
+            AddSliderTrackStyle(context, styles, "HorizontalTrack", null, SliderExHorizontalTrackTemplate.Build);
+            AddSliderTrackStyle(context, styles, "HorizontalTrackValue", null, SliderExHorizontalTrackValueTemplate.Build);
+            AddSliderTrackStyle(context, styles, "VerticalTrack", null, SliderExVerticalTrackTemplate.Build);
+            AddSliderTrackStyle(context, styles, "VerticalTrackValue", "ThemeBorderLowBrush", SliderExVerticalTrackValueTemplate.Build);
 
             Selector sliderEx = Selectors.OfType(null, typeof(SliderEx));
             Style sliderStyle = BeginSliderStyle(context, sliderEx);
@@ -74,7 +74,7 @@ namespace CompiledAvaloniaXaml
             horizontalStyle.Setters.Add(new Setter(Layoutable.MinWidthProperty, 40d));
             horizontalStyle.Setters.Add(new Setter(Layoutable.MinHeightProperty, 20d));
             horizontalStyle.Setters.Add(new Setter(RangeBase.ValueProperty, 0d));
-            horizontalStyle.Setters.Add(CreateSliderTemplateSetter(context, HorizontalSliderTemplate.Build, true));
+            horizontalStyle.Setters.Add(CreateSliderTemplateSetter(context, HorizontalSliderExTemplate.Build, true));
             EndSliderStyle(context, styles, horizontalStyle);
 
             Selector horizontalHover = Selectors.Class(horizontal, ":pointerover");
@@ -116,7 +116,7 @@ namespace CompiledAvaloniaXaml
             Style verticalStyle = BeginSliderStyle(context, vertical);
             verticalStyle.Setters.Add(new Setter(Layoutable.MinWidthProperty, 20d));
             verticalStyle.Setters.Add(new Setter(Layoutable.MinHeightProperty, 40d));
-            verticalStyle.Setters.Add(CreateSliderTemplateSetter(context, VerticalSliderTemplate.Build, true));
+            verticalStyle.Setters.Add(CreateSliderTemplateSetter(context, VerticalSliderExTemplate.Build, true));
             EndSliderStyle(context, styles, verticalStyle);
 
             Selector verticalHover = Selectors.Class(vertical, ":pointerover");

@@ -41,7 +41,7 @@ namespace CompiledAvaloniaXaml {
                         global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
                         new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() {
                             Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(
-                                new Func<System.IServiceProvider, object>(ep.Build), d)
+                                new Func<System.IServiceProvider, object>(StatusBarItemTemplate.Build), d)
                         }));
             
             bg.Add(itemStyle);

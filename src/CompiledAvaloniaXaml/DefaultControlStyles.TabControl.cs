@@ -9,7 +9,7 @@ namespace CompiledAvaloniaXaml
     {
         public static void PopulateTabControlStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
         {
-            var context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] { DefaultControlStyles.SingletonProvider3.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.TabControl.xaml");
+            var context = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] { DefaultControlStyles.TabControlNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.TabControl.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             var root = styles;
@@ -163,7 +163,7 @@ namespace CompiledAvaloniaXaml
                     var extension = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate();
                     var extensionHost = extension;
                     context.PushParent(extensionHost);
-                    extensionHost.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(DefaultControlStyles.TemplateBuilder2.Build), context);
+                    extensionHost.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new global::System.Func<global::System.IServiceProvider, object>(DefaultControlStyles.TabControlTemplate.Build), context);
                     context.PopParent();
                     var value = extension;
                     setter0Host.Value = value;

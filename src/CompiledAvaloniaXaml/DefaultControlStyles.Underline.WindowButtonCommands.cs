@@ -19,7 +19,7 @@ namespace CompiledAvaloniaXaml
     {
         public static void BuildUnderlineStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { UnderlineStylesXaml.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/Underline.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { UnderlineNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/Underline.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);
@@ -70,7 +70,7 @@ namespace CompiledAvaloniaXaml
 
         public static void BuildWindowButtonCommandsStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { WindowButtonCommandsStylesXaml.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/WindowButtonCommands.xaml");
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { WindowButtonCommandsNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/WindowButtonCommands.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);

@@ -21,7 +21,7 @@ namespace CompiledAvaloniaXaml
             {
                 Setters =
                 {
-                    new Setter(TemplatedControl.TemplateProperty, CreateTemplate(ButtonTemplate.Build)),
+                    new Setter(TemplatedControl.TemplateProperty, CreateTemplate(WindowCommandsButtonTemplate.Build)),
                 }
             });
 
@@ -37,7 +37,7 @@ namespace CompiledAvaloniaXaml
             {
                 Setters =
                 {
-                    new Setter(TemplatedControl.TemplateProperty, CreateTemplate(ToggleButtonTemplate.Build)),
+                    new Setter(TemplatedControl.TemplateProperty, CreateTemplate(WindowCommandsToggleButtonTemplate.Build)),
                 }
             });
 
@@ -164,7 +164,7 @@ namespace CompiledAvaloniaXaml
                         RelativeSource = new RelativeSource(RelativeSourceMode.Self),
                     }),
                     new Setter(TemplatedControl.PaddingProperty, Thickness.Parse("1 0")),
-                    new Setter(TemplatedControl.TemplateProperty, CreateTemplate(WindowCommandsTemplate.Build)),
+                    new Setter(TemplatedControl.TemplateProperty, CreateTemplate(WindowCommandsItemTemplate.Build)),
                 }
             });
 

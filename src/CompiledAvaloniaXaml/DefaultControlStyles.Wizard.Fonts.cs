@@ -24,7 +24,7 @@ namespace CompiledAvaloniaXaml
 
         public static void PopulateWizardStyles(System.IServiceProvider d, Avalonia.Styling.Styles self)
         {
-            var ctx = new XamlIlContext.Context<Avalonia.Styling.Styles>(d, new object[] { jf.Singleton },
+            var ctx = new XamlIlContext.Context<Avalonia.Styling.Styles>(d, new object[] { WizardNamespaceInfo.Singleton },
                 "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/Wizard.xaml");
             ctx.RootObject = self;
             ctx.IntermediateRoot = self;
@@ -46,10 +46,10 @@ namespace CompiledAvaloniaXaml
                 Property = ItemsControl.ItemsPanelProperty,
                 Value = new ItemsPanelTemplate
                 {
-                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(jg.Build, ctx)
+                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(WizardItemsPanelTemplate.Build, ctx)
                 }
             });
-            wizardStyle.Setters.Add(CreateTemplateSetter(ctx, jh.Build));
+            wizardStyle.Setters.Add(CreateTemplateSetter(ctx, WizardTemplate.Build));
             ctx.PopParent();
             self.Add(wizardStyle);
 
@@ -72,7 +72,7 @@ namespace CompiledAvaloniaXaml
                 Property = TemplatedControl.TemplateProperty,
                 Value = new ControlTemplate
                 {
-                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(ji.Build, ctx)
+                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(BlankWizardPageTemplate.Build, ctx)
                 }
             });
             self.Add(blankPageStyle);
@@ -91,7 +91,7 @@ namespace CompiledAvaloniaXaml
                 Value = Thickness.Parse("0")
             });
             exteriorPageStyle.Setters.Add(CreateDynamicResourceSetter(ctx, WizardPage.ExteriorPanelBackgroundProperty, "Avalonia.ExtendedToolkit.Wizard.ExteriorPanelBackground"));
-            exteriorPageStyle.Setters.Add(CreateTemplateSetter(ctx, jj.Build));
+            exteriorPageStyle.Setters.Add(CreateTemplateSetter(ctx, ExteriorWizardPageTemplate.Build));
             ctx.PopParent();
             self.Add(exteriorPageStyle);
 
@@ -115,7 +115,7 @@ namespace CompiledAvaloniaXaml
                 Property = TemplatedControl.TemplateProperty,
                 Value = new ControlTemplate
                 {
-                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(jk.Build, ctx)
+                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(InteriorWizardPageTemplate.Build, ctx)
                 }
             });
             ctx.PopParent();
@@ -134,7 +134,7 @@ namespace CompiledAvaloniaXaml
 
         public static void PopulateFontStyles(System.IServiceProvider d, Avalonia.Styling.Styles self)
         {
-            var ctx = new XamlIlContext.Context<Avalonia.Styling.Styles>(d, new object[] { jl.Singleton },
+            var ctx = new XamlIlContext.Context<Avalonia.Styling.Styles>(d, new object[] { FontsNamespaceInfo.Singleton },
                 "avares://Avalonia.ExtendedToolkit/Styles/Fonts.xaml");
             ctx.RootObject = self;
             ctx.IntermediateRoot = self;

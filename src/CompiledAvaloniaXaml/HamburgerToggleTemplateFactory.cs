@@ -11,7 +11,7 @@ namespace CompiledAvaloniaXaml
     {
         public static object Build(IServiceProvider serviceProvider)
         {
-            var border = ButtonTemplateFactory.Build(serviceProvider, "contentBorder");
+            var border = HamburgerButtonTemplateFactory.Build(serviceProvider, "contentBorder");
             border[!Border.BackgroundProperty] = new TemplateBinding(TemplatedControl.BackgroundProperty);
             border[!Border.BorderBrushProperty] = new TemplateBinding(TemplatedControl.BorderBrushProperty);
             return border;

@@ -31,7 +31,7 @@ namespace CompiledAvaloniaXaml
                 [!Shape.FillProperty] = new TemplateBinding(TemplatedControl.ForegroundProperty),
                 [!Visual.IsVisibleProperty] = TemplateParts.TemplatedParent(nameof(RadioButton.IsChecked)),
             }.Named("Checked1", serviceProvider);
-            return ControlTemplateBuilder.Compose(serviceProvider, normal, check, new CornerRadius(9));
+            return MetroCheckBoxTemplate.Compose(serviceProvider, normal, check, new CornerRadius(9));
         }
     }
 }

@@ -18,25 +18,25 @@ namespace Avalonia.ExtendedToolkit
         private static readonly Dictionary<string, Action<IServiceProvider, Styles>> Populates = new Dictionary<string, Action<IServiceProvider, Styles>>
         {
             // GroupBox, DataGrid, CheckBox, ComboBox, ContentControl
-            [DefaultControls + "Controls.GroupBox.xaml"] = DefaultControlStyles.PopulateStyles6,
-            [DefaultControls + "Controls.DataGridRow.xaml"] = DefaultControlStyles.PopulateStyles5,
+            [DefaultControls + "Controls.GroupBox.xaml"] = DefaultControlStyles.PopulateGroupBoxStyles,
+            [DefaultControls + "Controls.DataGridRow.xaml"] = DefaultControlStyles.PopulateDataGridRowStyles,
             [DefaultControls + "Controls.DataGridCell.xaml"] = DefaultControlStyles.PopulateCellStyles,
             [DefaultControls + "Controls.DataGridColumn.xaml"] = DefaultControlStyles.PopulateColumnStyles,
             [DefaultControls + "Controls.CheckBox.xaml"] = DefaultControlStyles.PopulateMetroCheckBoxStyles,
             [DefaultControls + "Controls.ComboBox.xaml"] = DefaultControlStyles.PopulateComboBoxStyles,
             [DefaultControls + "Controls.ContentControl.xaml"] = DefaultControlStyles.PopulateContentControlStyles,
             // Buttons
-            [DefaultControls + "Controls.Buttons.xaml"] = DefaultControlStyles.Populate,
-            [DefaultControls + "Controls.Buttons.Flat.xaml"] = DefaultControlStyles.PopulateStyles2,
+            [DefaultControls + "Controls.Buttons.xaml"] = DefaultControlStyles.PopulateMetroButtonStyles,
+            [DefaultControls + "Controls.Buttons.Flat.xaml"] = DefaultControlStyles.PopulateFlatButtonStyles,
             [DefaultControls + "Controls.CalendarButton.xaml"] = DefaultControlStyles.PopulateCalendarButtonStyles,
             [ExtendedControls + "DropDownButton.xaml"] = DefaultControlStyles.AddDropDownButtonStyles,
             // Menus, headers, windows, busy indicator
-            [ExtendedControls + "HamburgerMenu/ButtonStyle.xaml"] = DefaultControlStyles.PopulateButtonStyles,
-            [ExtendedControls + "HamburgerMenu/ListBoxStyle.xaml"] = DefaultControlStyles.PopulateListBoxStyles,
+            [ExtendedControls + "HamburgerMenu/ButtonStyle.xaml"] = DefaultControlStyles.PopulateHamburgerButtonStyles,
+            [ExtendedControls + "HamburgerMenu/ListBoxStyle.xaml"] = DefaultControlStyles.PopulateHamburgerListBoxStyles,
             [ExtendedControls + "HamburgerMenu/ToggleButtonStyle.xaml"] = DefaultControlStyles.PopulateHamburgerToggleStyles,
             [ExtendedControls + "MetroHeader.xaml"] = DefaultControlStyles.PopulateMetroHeaderStyles,
             [ExtendedControls + "MetroWindow%20_old.xaml"] = DefaultControlStyles.PopulateMetroWindowStyles,
-            [ExtendedControls + "BusyIndicator.xaml"] = DefaultControlStyles.PopulateStyles,
+            [ExtendedControls + "BusyIndicator.xaml"] = DefaultControlStyles.PopulateBusyIndicatorStyles,
             // Window commands, underline, wizard, fonts
             [ExtendedControls + "WindowCommands.xaml"] = DefaultControlStyles.BuildWindowCommandsStyles,
             [ExtendedControls + "Underline.xaml"] = DefaultControlStyles.BuildUnderlineStyles,
@@ -44,16 +44,16 @@ namespace Avalonia.ExtendedToolkit
             [ExtendedControls + "Wizard.xaml"] = DefaultControlStyles.PopulateWizardStyles,
             ["avares://Avalonia.ExtendedToolkit/Styles/Fonts.xaml"] = DefaultControlStyles.PopulateFontStyles,
             // Ranges
-            [DefaultControls + "Controls.Slider.xaml"] = DefaultControlStyles.Populate2,
-            [DefaultControls + "Controls.SliderEx.xaml"] = DefaultControlStyles.PopulateStyles7,
+            [DefaultControls + "Controls.Slider.xaml"] = DefaultControlStyles.PopulateSliderStyles,
+            [DefaultControls + "Controls.SliderEx.xaml"] = DefaultControlStyles.PopulateSliderExStyles,
             [DefaultControls + "Controls.StatusBar.xaml"] = DefaultControlStyles.PopulateStatusBarStyles,
             [DefaultControls + "Controls.ProgressBar.xaml"] = DefaultControlStyles.PopulateProgressBarStyles,
             [DefaultControls + "Controls.RadioButton.xaml"] = DefaultControlStyles.PopulateRadioButtonStyles,
             // Lists, tabs, trees, calendar, expander
             [DefaultControls + "Controls.TreeView.xaml"] = DefaultControlStyles.ApplyTreeViewStyles,
             [DefaultControls + "Controls.TabControl.xaml"] = DefaultControlStyles.PopulateTabControlStyles,
-            [DefaultControls + "Controls.CalendarDayButton.xaml"] = DefaultControlStyles.PopulateStyles3,
-            [DefaultControls + "Controls.CalendarItem.xaml"] = DefaultControlStyles.PopulateStyles4,
+            [DefaultControls + "Controls.CalendarDayButton.xaml"] = DefaultControlStyles.PopulateCalendarDayButtonStyles,
+            [DefaultControls + "Controls.CalendarItem.xaml"] = DefaultControlStyles.PopulateCalendarItemStyles,
             [DefaultControls + "Controls.xaml"] = DefaultControlStyles.PopulateDefaultControlStyles,
             [ExtendedControls + "ExplorerBar/OdcExpanderHeader.xaml"] = DefaultControlStyles.PopulateExpanderHeaderStyles,
             [ExtendedControls + "FlyoutsControl.xaml"] = DefaultControlStyles.PopulateFlyoutsControlStyles,

@@ -4,7 +4,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static void PopulateStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
+        public static void PopulateBusyIndicatorStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
         {
             var context = new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider,new object[]{(object)global::CompiledAvaloniaXaml.DefaultControlStyles.BusyIndicatorNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/BusyIndicator.xaml");
             context.RootObject = styles;
@@ -201,17 +201,17 @@ namespace CompiledAvaloniaXaml
             context.AvaloniaNameScope.Complete();
         }
 
-        public static global::Avalonia.Styling.Styles CreateStyles(global::System.IServiceProvider serviceProvider)
+        public static global::Avalonia.Styling.Styles CreateBusyIndicatorStyles(global::System.IServiceProvider serviceProvider)
         {
             var styles =new global::Avalonia.Styling.Styles();
-            PopulateStyles(serviceProvider, styles);
+            PopulateBusyIndicatorStyles(serviceProvider, styles);
             return styles;
         }
 
-        public static global::Avalonia.Styling.Styles CreateAlternateStyles(global::System.IServiceProvider serviceProvider)
+        public static global::Avalonia.Styling.Styles BuildBusyIndicatorStyles(global::System.IServiceProvider serviceProvider)
         {
             var styles =new global::Avalonia.Styling.Styles();
-            PopulateStyles(serviceProvider, styles);
+            PopulateBusyIndicatorStyles(serviceProvider, styles);
             return styles;
         }
     }

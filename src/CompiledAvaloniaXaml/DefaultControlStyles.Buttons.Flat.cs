@@ -14,7 +14,7 @@ using Avalonia.Media;
 using Avalonia.Styling;
 namespace CompiledAvaloniaXaml {
     internal partial class DefaultControlStyles {
-        public static void PopulateStyles2(IServiceProvider ix, Styles rootInstance) {
+        public static void PopulateFlatButtonStyles(IServiceProvider ix, Styles rootInstance) {
             var __context = new XamlIlContext.Context<Styles>(ix, new object[] {FlatButtonsNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.Buttons.Flat.xaml");
             __context.RootObject = rootInstance;
             __context.IntermediateRoot = rootInstance;
@@ -115,14 +115,14 @@ namespace CompiledAvaloniaXaml {
         private static void AddDarkGrayBackgroundSetter(XamlIlContext.Context<Styles> context, Style style) {
             AddSetter(context, style, TemplatedControl.BackgroundProperty, () => (IBrush)new BrushConverter().ConvertFrom(context, CultureInfo.InvariantCulture, "DarkGray"));
         }
-        public static Styles BuildStyles(IServiceProvider ix) {
+        public static Styles BuildFlatButtonStyles(IServiceProvider ix) {
             var rootInstance = new Styles();
-            PopulateStyles2(ix, rootInstance);
+            PopulateFlatButtonStyles(ix, rootInstance);
             return rootInstance;
         }
-        public static Styles BuildAlternateStyles(IServiceProvider ix) {
+        public static Styles CreateFlatButtonStyles(IServiceProvider ix) {
             var rootInstance = new Styles();
-            PopulateStyles2(ix, rootInstance);
+            PopulateFlatButtonStyles(ix, rootInstance);
             return rootInstance;
         }
     }

@@ -17,7 +17,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static void Populate(IServiceProvider serviceProvider, Styles rootStyles)
+        public static void PopulateMetroButtonStyles(IServiceProvider serviceProvider, Styles rootStyles)
         {
             var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { ButtonsNamespaceInfo.Singleton },
                 "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.Buttons.xaml");

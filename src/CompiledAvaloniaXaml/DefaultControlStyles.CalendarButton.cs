@@ -4,9 +4,9 @@ namespace CompiledAvaloniaXaml
 {
     partial class DefaultControlStyles
     {
-        public static Avalonia.Styling.Styles CreateControlStyles2(IServiceProvider serviceProvider) { var styles = new Avalonia.Styling.Styles(); Populate(serviceProvider, styles); return styles;}
+        public static Avalonia.Styling.Styles CreateMetroButtonStyles(IServiceProvider serviceProvider) { var styles = new Avalonia.Styling.Styles(); PopulateMetroButtonStyles(serviceProvider, styles); return styles;}
 
-        public static Avalonia.Styling.Styles CreateTemplateStyles(IServiceProvider serviceProvider) { var styles = new Avalonia.Styling.Styles(); PopulateCalendarButtonStyles(serviceProvider, styles); return styles;}
+        public static Avalonia.Styling.Styles BuildCalendarButtonStyles(IServiceProvider serviceProvider) { var styles = new Avalonia.Styling.Styles(); PopulateCalendarButtonStyles(serviceProvider, styles); return styles;}
 
         public static void PopulateCalendarButtonStyles(System.IServiceProvider serviceProvider, Avalonia.Styling.Styles rootStyles)
         {

@@ -13,7 +13,7 @@ namespace CompiledAvaloniaXaml
 {
 	internal partial class DefaultControlStyles
 	{
-		public static void PopulateStyles3(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles target)
+		public static void PopulateCalendarDayButtonStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles target)
 		{
 			global::XamlIlContext.Context<global::Avalonia.Styling.Styles> context =
 				new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[]
@@ -535,10 +535,10 @@ namespace CompiledAvaloniaXaml
 			context.AvaloniaNameScope.Complete();
 		}
 
-		public static global::Avalonia.Styling.Styles CreateStyles2(global::System.IServiceProvider serviceProvider)
+		public static global::Avalonia.Styling.Styles CreateCalendarDayButtonStyles(global::System.IServiceProvider serviceProvider)
 		{
 			global::Avalonia.Styling.Styles styles = new global::Avalonia.Styling.Styles();
-			PopulateStyles3(serviceProvider, styles);
+			PopulateCalendarDayButtonStyles(serviceProvider, styles);
 			return styles;
 		}
 	}

@@ -13,7 +13,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static void PopulateStyles4(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateCalendarItemStyles(IServiceProvider serviceProvider, Styles styles)
         {
             styles.Add(CalendarButtonTemplateStyle("CalendarItemPrevious", PreviousButtonTemplate.Build, serviceProvider));
             styles.Add(CalendarPartStyle(CalendarButtonSelector("CalendarItemPrevious"), ":pointerover", typeof(Path), "path", Visual.OpacityProperty, 1d));
@@ -55,10 +55,10 @@ namespace CompiledAvaloniaXaml
             styles.Add(CalendarPartStyle(Selectors.OfType(null, typeof(CalendarItem)), ":calendardisabled", typeof(Rectangle), "DisabledVisual", Visual.IsVisibleProperty, true));
         }
 
-        public static Styles CreateStyles3(IServiceProvider serviceProvider)
+        public static Styles CreateCalendarItemStyles(IServiceProvider serviceProvider)
         {
             var styles = new Styles();
-            PopulateStyles4(serviceProvider, styles);
+            PopulateCalendarItemStyles(serviceProvider, styles);
             return styles;
         }
 

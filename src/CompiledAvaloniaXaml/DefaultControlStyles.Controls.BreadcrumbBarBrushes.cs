@@ -9,7 +9,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static Avalonia.Styling.Styles BuildStyleSetOne(global::System.IServiceProvider serviceProvider)
+        public static Avalonia.Styling.Styles BuildTreeViewStyles(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
             ApplyTreeViewStyles(serviceProvider, styles);
@@ -91,38 +91,38 @@ namespace CompiledAvaloniaXaml
             return styles;
         }
 
-        public static Avalonia.Styling.Styles BuildStyleSetThree(global::System.IServiceProvider serviceProvider)
+        public static Avalonia.Styling.Styles BuildCalendarDayButtonStyles(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            PopulateStyles3(serviceProvider, styles);
+            PopulateCalendarDayButtonStyles(serviceProvider, styles);
             return styles;
         }
 
-        public static Avalonia.Styling.Styles BuildStyleSetFour(global::System.IServiceProvider serviceProvider)
+        public static Avalonia.Styling.Styles BuildCalendarItemStyles(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            PopulateStyles4(serviceProvider, styles);
+            PopulateCalendarItemStyles(serviceProvider, styles);
             return styles;
         }
 
-        public static Avalonia.Styling.Styles BuildStyleSetFive(global::System.IServiceProvider serviceProvider)
+        public static Avalonia.Styling.Styles BuildDataGridRowStyles(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            PopulateStyles5(serviceProvider, styles);
+            PopulateDataGridRowStyles(serviceProvider, styles);
             return styles;
         }
 
-        public static Avalonia.Styling.Styles BuildStyleSetSix(global::System.IServiceProvider serviceProvider)
+        public static Avalonia.Styling.Styles BuildGroupBoxStyles(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            PopulateStyles6(serviceProvider, styles);
+            PopulateGroupBoxStyles(serviceProvider, styles);
             return styles;
         }
 
-        public static Avalonia.Styling.Styles BuildStyleSetSeven(global::System.IServiceProvider serviceProvider)
+        public static Avalonia.Styling.Styles BuildSliderExStyles(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            PopulateStyles7(serviceProvider, styles);
+            PopulateSliderExStyles(serviceProvider, styles);
             return styles;
         }
 
@@ -189,14 +189,14 @@ namespace CompiledAvaloniaXaml
             return styles;
         }
 
-        public static Avalonia.Styling.Styles BuildStyleSetEight(global::System.IServiceProvider serviceProvider)
+        public static Avalonia.Styling.Styles BuildSliderStyles(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            Populate2(serviceProvider, styles);
+            PopulateSliderStyles(serviceProvider, styles);
             return styles;
         }
 
-        public static Avalonia.Styling.Styles BuildStyleSetNine(global::System.IServiceProvider serviceProvider)
+        public static Avalonia.Styling.Styles BuildTabControlStyles(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
             PopulateTabControlStyles(serviceProvider, styles);

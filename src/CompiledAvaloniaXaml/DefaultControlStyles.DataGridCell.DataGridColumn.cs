@@ -16,7 +16,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static Styles CreateDefaultCellStyles(IServiceProvider d)
+        public static Styles CreateContentControlStyles(IServiceProvider d)
         {
             Styles __styles = new Styles();
             PopulateContentControlStyles(d, __styles);

@@ -16,7 +16,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static void PopulateStyles5(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateDataGridRowStyles(IServiceProvider serviceProvider, Styles styles)
         {
             var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { DataGridRowNamespaceInfo.Singleton, }, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.DataGridRow.xaml") { RootObject = styles, IntermediateRoot = styles };
             context.PushParent(styles);
@@ -275,17 +275,17 @@ namespace CompiledAvaloniaXaml
             context.AvaloniaNameScope.Complete();
         }
 
-        public static Styles CreateStyles4(IServiceProvider serviceProvider)
+        public static Styles CreateDataGridRowStyles(IServiceProvider serviceProvider)
         {
             var styles = new Styles();
-            PopulateStyles5(serviceProvider, styles);
+            PopulateDataGridRowStyles(serviceProvider, styles);
             return styles;
         }
 
         public static Styles CreateStylesViaPopulate(IServiceProvider serviceProvider)
         {
             var styles = new Styles();
-            PopulateStyles6(serviceProvider, styles);
+            PopulateGroupBoxStyles(serviceProvider, styles);
             return styles;
         }
     }

@@ -11,7 +11,7 @@ namespace CompiledAvaloniaXaml
 
     internal partial class DefaultControlStyles
     {
-        public static void PopulateStyles6(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateGroupBoxStyles(IServiceProvider serviceProvider, Styles styles)
         {
             var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { GroupBoxNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.GroupBox.xaml");
             context.RootObject = styles;
@@ -60,10 +60,10 @@ namespace CompiledAvaloniaXaml
             context.AvaloniaNameScope.Complete();
         }
 
-        public static Styles CreateStyles5(IServiceProvider serviceProvider)
+        public static Styles CreateGroupBoxStyles(IServiceProvider serviceProvider)
         {
             var styles = new Styles();
-            PopulateStyles6(serviceProvider, styles);
+            PopulateGroupBoxStyles(serviceProvider, styles);
             return styles;
         }
     }

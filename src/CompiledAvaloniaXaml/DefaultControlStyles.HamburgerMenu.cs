@@ -19,7 +19,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static void PopulateButtonStyles(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateHamburgerButtonStyles(IServiceProvider serviceProvider, Styles styles)
         {
             XamlIlContext.Context<Styles> context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] {
             (object)HamburgerButtonNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ButtonStyle.xaml"
@@ -108,28 +108,28 @@ namespace CompiledAvaloniaXaml
             CompleteNameScope(context, styles);
         }
 
-        public static Styles CreateButtonStyles(IServiceProvider serviceProvider)
+        public static Styles CreateHamburgerButtonStyles(IServiceProvider serviceProvider)
         {
             Styles styles = new Styles();
-            PopulateButtonStyles(serviceProvider, styles);
+            PopulateHamburgerButtonStyles(serviceProvider, styles);
             return styles;
         }
 
-        public static Styles CreateSecondaryStyles(IServiceProvider serviceProvider)
+        public static Styles BuildHamburgerButtonStyles(IServiceProvider serviceProvider)
         {
             Styles styles = new Styles();
-            PopulateButtonStyles(serviceProvider, styles);
+            PopulateHamburgerButtonStyles(serviceProvider, styles);
             return styles;
         }
 
-        public static Styles CreateTertiaryStyles(IServiceProvider serviceProvider)
+        public static Styles BuildHamburgerListBoxStyles(IServiceProvider serviceProvider)
         {
             Styles styles = new Styles();
-            PopulateListBoxStyles(serviceProvider, styles);
+            PopulateHamburgerListBoxStyles(serviceProvider, styles);
             return styles;
         }
 
-        public static void PopulateListBoxStyles(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateHamburgerListBoxStyles(IServiceProvider serviceProvider, Styles styles)
         {
             XamlIlContext.Context<Styles> context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] {
             (object)HamburgerListBoxNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ListBoxStyle.xaml"
@@ -151,10 +151,10 @@ namespace CompiledAvaloniaXaml
             CompleteNameScope(context, styles);
         }
 
-        public static Styles CreateListBoxStyles(IServiceProvider serviceProvider)
+        public static Styles CreateHamburgerListBoxStyles(IServiceProvider serviceProvider)
         {
             Styles styles = new Styles();
-            PopulateListBoxStyles(serviceProvider, styles);
+            PopulateHamburgerListBoxStyles(serviceProvider, styles);
             return styles;
         }
 

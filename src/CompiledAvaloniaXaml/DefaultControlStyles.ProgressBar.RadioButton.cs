@@ -21,7 +21,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static Styles CreateControlStyles3(IServiceProvider serviceProvider)
+        public static Styles BuildProgressBarStyles(IServiceProvider serviceProvider)
         {
             Styles styles = new Styles();
             PopulateProgressBarStyles(serviceProvider, styles);

@@ -17,7 +17,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static void Populate2(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateSliderStyles(IServiceProvider serviceProvider, Styles styles)
         {
             var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { SliderNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.Slider.xaml");
             context.RootObject = styles;

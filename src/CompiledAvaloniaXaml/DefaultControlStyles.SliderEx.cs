@@ -22,7 +22,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static void PopulateStyles7(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateSliderExStyles(IServiceProvider serviceProvider, Styles styles)
         {
             XamlIlContext.Context<Styles> context = new XamlIlContext.Context<Styles>(serviceProvider, new object[]{
             SliderExNamespaceInfo.Singleton

@@ -6,10 +6,10 @@ namespace CompiledAvaloniaXaml {
     
     internal partial class DefaultControlStyles {
         
-        public static global::Avalonia.Styling.Styles CreateStatusBarStyles(System.IServiceProvider d) {
+        public static global::Avalonia.Styling.Styles CreateSliderExStyles(System.IServiceProvider d) {
             global::Avalonia.Styling.Styles bg;
             bg = new global::Avalonia.Styling.Styles();
-            PopulateStyles7(d, bg);
+            PopulateSliderExStyles(d, bg);
             return bg;
         }
         

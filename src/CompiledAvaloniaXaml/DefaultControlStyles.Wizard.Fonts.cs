@@ -15,7 +15,7 @@ using Avalonia.ExtendedToolkit.Controls;
 namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles {
-        public static Avalonia.Styling.Styles CreateBaseWizardStyles(System.IServiceProvider d)
+        public static Avalonia.Styling.Styles CreateWindowCommandsStyles(System.IServiceProvider d)
         {
             var self = new Avalonia.Styling.Styles();
             BuildWindowCommandsStyles(d, self);

@@ -6,7 +6,7 @@ namespace CompiledAvaloniaXaml
     {
         public static void PopulateBusyIndicatorStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider,new object[]{(object)global::CompiledAvaloniaXaml.DefaultControlStyles.BusyIndicatorNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/BusyIndicator.xaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider,new object[]{global::CompiledAvaloniaXaml.DefaultControlStyles.BusyIndicatorNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/BusyIndicator.xaml");
             context.RootObject = styles;
             context.IntermediateRoot = styles;
             context.PushParent(styles);

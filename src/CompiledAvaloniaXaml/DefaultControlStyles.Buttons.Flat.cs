@@ -14,8 +14,8 @@ using Avalonia.Media;
 using Avalonia.Styling;
 namespace CompiledAvaloniaXaml {
     internal partial class DefaultControlStyles {
-        public static void PopulateFlatButtonStyles(IServiceProvider ix, Styles rootInstance) {
-            var __context = new XamlIlContext.Context<Styles>(ix, new object[] {FlatButtonsNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.Buttons.Flat.xaml");
+        public static void PopulateFlatButtonStyles(IServiceProvider serviceProvider, Styles rootInstance) {
+            var __context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] {FlatButtonsNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.Buttons.Flat.xaml");
             __context.RootObject = rootInstance;
             __context.IntermediateRoot = rootInstance;
             __context.PushParent(rootInstance);
@@ -113,16 +113,16 @@ namespace CompiledAvaloniaXaml {
             });
         }
         private static void AddDarkGrayBackgroundSetter(XamlIlContext.Context<Styles> context, Style style) {
-            AddSetter(context, style, TemplatedControl.BackgroundProperty, () => (IBrush)new BrushConverter().ConvertFrom(context, CultureInfo.InvariantCulture, "DarkGray"));
+            AddSetter(context, style, TemplatedControl.BackgroundProperty, () => new BrushConverter().ConvertFrom(context, CultureInfo.InvariantCulture, "DarkGray"));
         }
-        public static Styles BuildFlatButtonStyles(IServiceProvider ix) {
+        public static Styles BuildFlatButtonStyles(IServiceProvider serviceProvider) {
             var rootInstance = new Styles();
-            PopulateFlatButtonStyles(ix, rootInstance);
+            PopulateFlatButtonStyles(serviceProvider, rootInstance);
             return rootInstance;
         }
-        public static Styles CreateFlatButtonStyles(IServiceProvider ix) {
+        public static Styles CreateFlatButtonStyles(IServiceProvider serviceProvider) {
             var rootInstance = new Styles();
-            PopulateFlatButtonStyles(ix, rootInstance);
+            PopulateFlatButtonStyles(serviceProvider, rootInstance);
             return rootInstance;
         }
     }

@@ -10,7 +10,7 @@ namespace CompiledAvaloniaXaml
 
         public static void PopulateCalendarButtonStyles(System.IServiceProvider serviceProvider, Avalonia.Styling.Styles rootStyles)
         {
-            var ctx = new XamlIlContext.Context<Avalonia.Styling.Styles>(serviceProvider, new object[]{(object)CalendarButtonNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.CalendarButton.xaml");
+            var ctx = new XamlIlContext.Context<Avalonia.Styling.Styles>(serviceProvider, new object[]{CalendarButtonNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.CalendarButton.xaml");
             ctx.RootObject = rootStyles;
             ctx.IntermediateRoot = rootStyles;
             var root = rootStyles;
@@ -31,7 +31,7 @@ namespace CompiledAvaloniaXaml
             var fontFamilyTarget = fontFamilyParent;
             var fontFamilyContext = ctx;
             ctx.ProvideTargetProperty = "Value";
-            var fontFamily = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MahApps.Fonts.Content").ProvideValue((System.IServiceProvider)fontFamilyContext);
+            var fontFamily = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MahApps.Fonts.Content").ProvideValue(fontFamilyContext);
             ctx.ProvideTargetProperty = null;
             fontFamilyTarget.Value = fontFamily;
             ctx.PopParent();
@@ -43,7 +43,7 @@ namespace CompiledAvaloniaXaml
             var fontSizeTarget = fontSizeParent;
             var fontSizeContext = ctx;
             ctx.ProvideTargetProperty = "Value";
-            var fontSize = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MahApps.Sizes.Font.Content").ProvideValue((System.IServiceProvider)fontSizeContext);
+            var fontSize = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("MahApps.Sizes.Font.Content").ProvideValue(fontSizeContext);
             ctx.ProvideTargetProperty = null;
             fontSizeTarget.Value = fontSize;
             ctx.PopParent();
@@ -60,7 +60,7 @@ namespace CompiledAvaloniaXaml
             var template = new global::Avalonia.Markup.Xaml.Templates.ControlTemplate();
             var templateParent = template;
             ctx.PushParent(templateParent);
-            templateParent.Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(CalendarButtonTemplate.Build), (IServiceProvider)ctx);
+            templateParent.Content = Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(CalendarButtonTemplate.Build), ctx);
             ctx.PopParent();
             templateSetterTarget.Value = template;
             ctx.PopParent();
@@ -100,7 +100,7 @@ namespace CompiledAvaloniaXaml
             var foregroundTarget = foregroundParent;
             var foregroundContext = ctx;
             ctx.ProvideTargetProperty = "Value";
-            var foreground = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ThemeForegroundBrush").ProvideValue((System.IServiceProvider)foregroundContext);
+            var foreground = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ThemeForegroundBrush").ProvideValue(foregroundContext);
             ctx.ProvideTargetProperty = null;
             foregroundTarget.Value = foreground;
             ctx.PopParent();
@@ -120,7 +120,7 @@ namespace CompiledAvaloniaXaml
             var inactiveForegroundTarget = inactiveForegroundParent;
             var inactiveContext = ctx;
             ctx.ProvideTargetProperty = "Value";
-            var inactiveForeground = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ThemeForegroundLowBrush").ProvideValue((System.IServiceProvider)inactiveContext);
+            var inactiveForeground = new Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension("ThemeForegroundLowBrush").ProvideValue(inactiveContext);
             ctx.ProvideTargetProperty = null;
             inactiveForegroundTarget.Value = inactiveForeground;
             ctx.PopParent();

@@ -136,7 +136,7 @@ namespace CompiledAvaloniaXaml
             global::Avalonia.Media.LinearGradientBrush mouseOverBrush = new global::Avalonia.Media.LinearGradientBrush() {
                 StartPoint = global::Avalonia.RelativePoint.Parse("0,0"), EndPoint = global::Avalonia.RelativePoint.Parse("0,1")};
             mouseOverBrush.GradientStops.Add(new global::Avalonia.Media.GradientStop() {
-                Color = global::Avalonia.Media.Color.Parse("#FFEAF6FD"), Offset = (double)0});
+                Color = global::Avalonia.Media.Color.Parse("#FFEAF6FD"), Offset = 0});
             mouseOverBrush.GradientStops.Add(new global::Avalonia.Media.GradientStop() {
                 Color = global::Avalonia.Media.Color.Parse("#FFD7EFFC"), Offset = 0.5});
             mouseOverBrush.GradientStops.Add(new global::Avalonia.Media.GradientStop() {
@@ -148,7 +148,7 @@ namespace CompiledAvaloniaXaml
             global::Avalonia.Media.LinearGradientBrush mousePressedBrush = new global::Avalonia.Media.LinearGradientBrush() {
                 StartPoint = global::Avalonia.RelativePoint.Parse("0,0"), EndPoint = global::Avalonia.RelativePoint.Parse("0,1")};
             mousePressedBrush.GradientStops.Add(new global::Avalonia.Media.GradientStop() {
-                Color = global::Avalonia.Media.Color.Parse("#FFC2E4F6"), Offset = (double)0});
+                Color = global::Avalonia.Media.Color.Parse("#FFC2E4F6"), Offset = 0});
             mousePressedBrush.GradientStops.Add(new global::Avalonia.Media.GradientStop() {
                 Color = global::Avalonia.Media.Color.Parse("#FFC2E4F6"), Offset = 0.5});
             mousePressedBrush.GradientStops.Add(new global::Avalonia.Media.GradientStop() {
@@ -160,7 +160,7 @@ namespace CompiledAvaloniaXaml
             global::Avalonia.Media.LinearGradientBrush gradientBorderBrush = new global::Avalonia.Media.LinearGradientBrush() {
                 StartPoint = global::Avalonia.RelativePoint.Parse("0,0"), EndPoint = global::Avalonia.RelativePoint.Parse("0,1")};
             gradientBorderBrush.GradientStops.Add(new global::Avalonia.Media.GradientStop() {
-                Color = global::Avalonia.Media.Color.Parse("White"), Offset = (double)0});
+                Color = global::Avalonia.Media.Color.Parse("White"), Offset = 0});
             gradientBorderBrush.GradientStops.Add(new global::Avalonia.Media.GradientStop() {
                 Color = global::Avalonia.Media.Color.Parse("#FFCECECE"), Offset = 1});
             styles.Resources.Add("GradientBorderBrush", gradientBorderBrush);

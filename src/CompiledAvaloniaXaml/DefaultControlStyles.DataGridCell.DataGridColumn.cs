@@ -16,62 +16,62 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static Styles CreateContentControlStyles(IServiceProvider d)
+        public static Styles CreateContentControlStyles(IServiceProvider serviceProvider)
         {
-            Styles __styles = new Styles();
-            PopulateContentControlStyles(d, __styles);
-            return __styles;
+            Styles styles = new Styles();
+            PopulateContentControlStyles(serviceProvider, styles);
+            return styles;
         }
 
-        public static Styles CreateDefaultHeaderStyles(IServiceProvider d)
+        public static Styles CreateDefaultHeaderStyles(IServiceProvider serviceProvider)
         {
-            Styles __styles = new Styles();
-            PopulateColumnStyles(d, __styles);
-            return __styles;
+            Styles styles = new Styles();
+            PopulateColumnStyles(serviceProvider, styles);
+            return styles;
         }
 
-        public static void PopulateCellStyles(IServiceProvider d, Styles __styles)
+        public static void PopulateCellStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var __context = new XamlIlContext.Context<Styles>(d, new object[] { DataGridCellNamespaceInfo.Singleton },
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { DataGridCellNamespaceInfo.Singleton },
                 "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.DataGridCell.xaml");
-            __context.RootObject = __styles;
-            __context.IntermediateRoot = __styles;
-            __context.PushParent(__styles);
+            context.RootObject = styles;
+            context.IntermediateRoot = styles;
+            context.PushParent(styles);
 
             Setter ResourceSetter(AvaloniaProperty property, string resourceKey)
             {
                 var setter = new Setter();
-                __context.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = property;
-                __context.ProvideTargetProperty = "Value";
-                setter.Value = new DynamicResourceExtension(resourceKey).ProvideValue(__context);
-                __context.ProvideTargetProperty = null;
-                __context.PopParent();
+                context.ProvideTargetProperty = "Value";
+                setter.Value = new DynamicResourceExtension(resourceKey).ProvideValue(context);
+                context.ProvideTargetProperty = null;
+                context.PopParent();
                 return setter;
             }
 
             Setter TransparentSetter(AvaloniaProperty property)
             {
                 var setter = new Setter();
-                __context.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = property;
-                setter.Value = new BrushConverter().ConvertFrom(__context, CultureInfo.InvariantCulture, "Transparent") as IBrush;
-                __context.PopParent();
+                setter.Value = new BrushConverter().ConvertFrom(context, CultureInfo.InvariantCulture, "Transparent") as IBrush;
+                context.PopParent();
                 return setter;
             }
 
             Style StateStyle(Selector selector, AvaloniaProperty property, string resourceKey)
             {
                 var style = new Style();
-                __context.PushParent(style);
+                context.PushParent(style);
                 style.Selector = selector;
                 style.Setters.Add(ResourceSetter(property, resourceKey));
-                __context.PopParent();
+                context.PopParent();
                 return style;
             }
 
             var cellStyle = new Style();
-            __context.PushParent(cellStyle);
+            context.PushParent(cellStyle);
             cellStyle.Selector = Selectors.OfType(null, typeof(DataGridCell));
             cellStyle.Setters.Add(TransparentSetter(TemplatedControl.BackgroundProperty));
             cellStyle.Setters.Add(TransparentSetter(TemplatedControl.BorderBrushProperty));
@@ -96,36 +96,36 @@ namespace CompiledAvaloniaXaml
                 Value = new ControlTemplate
                 {
                     Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(
-                        new Func<IServiceProvider, object>(CellTemplateBuilder.Build), __context)
+                        new Func<IServiceProvider, object>(CellTemplateBuilder.Build), context)
                 },
             });
-            __context.PopParent();
-            __styles.Add(cellStyle);
+            context.PopParent();
+            styles.Add(cellStyle);
 
-            __styles.Add(StateStyle(
+            styles.Add(StateStyle(
                 Selectors.Class(Selectors.OfType(null, typeof(DataGridCell)), ":selected"),
                 TemplatedControl.ForegroundProperty,
                 "MahApps.Brushes.DataGrid.HighlightText"));
 
-            __styles.Add(StateStyle(
+            styles.Add(StateStyle(
                 Selectors.Class(Selectors.OfType(Selectors.Descendant(Selectors.Not(Selectors.OfType(null, typeof(DataGrid)), Selectors.Class(null, ":focus-within"))), typeof(DataGridCell)), ":selected"),
                 TemplatedControl.ForegroundProperty,
                 "MahApps.Brushes.DataGrid.InactiveSelectionHighlightText"));
 
             var pointerOverStyle = new Style();
-            __context.PushParent(pointerOverStyle);
+            context.PushParent(pointerOverStyle);
             pointerOverStyle.Selector = Selectors.Class(Selectors.OfType(null, typeof(DataGridCell)), ":pointerover");
             pointerOverStyle.Setters.Add(ResourceSetter(TemplatedControl.BackgroundProperty, "MahApps.Brushes.DataGrid.MouseOverHighlight"));
             pointerOverStyle.Setters.Add(ResourceSetter(TemplatedControl.BorderBrushProperty, "MahApps.Brushes.DataGrid.MouseOverHighlight"));
-            __context.PopParent();
-            __styles.Add(pointerOverStyle);
+            context.PopParent();
+            styles.Add(pointerOverStyle);
 
-            __styles.Add(StateStyle(
+            styles.Add(StateStyle(
                 Selectors.Class(Selectors.OfType(null, typeof(DataGridCell)), ":disabled"),
                 TemplatedControl.ForegroundProperty,
                 "MahApps.Brushes.DarkIdealForegroundDisabled"));
 
-            __styles.Add(StateStyle(
+            styles.Add(StateStyle(
                 Selectors.Class(Selectors.Class(Selectors.OfType(null, typeof(DataGridCell)), ":disabled"), ":selected"),
                 TemplatedControl.ForegroundProperty,
                 "MahApps.Brushes.DataGrid.HighlightText"));
@@ -145,58 +145,58 @@ namespace CompiledAvaloniaXaml
                 Value = new ControlTemplate
                 {
                     Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(
-                        new Func<IServiceProvider, object>(CellSelectedTemplateBuilder.Build), __context)
+                        new Func<IServiceProvider, object>(CellSelectedTemplateBuilder.Build), context)
                 },
             });
-            __styles.Add(azureStyle);
+            styles.Add(azureStyle);
 
-            __context.PopParent();
-            __context.AvaloniaNameScope.Complete();
+            context.PopParent();
+            context.AvaloniaNameScope.Complete();
         }
 
-        public static Styles CreateCellStyles(IServiceProvider d)
+        public static Styles CreateCellStyles(IServiceProvider serviceProvider)
         {
-            Styles __styles = new Styles();
-            PopulateCellStyles(d, __styles);
-            return __styles;
+            Styles styles = new Styles();
+            PopulateCellStyles(serviceProvider, styles);
+            return styles;
         }
 
-        public static void PopulateColumnStyles(IServiceProvider d, Styles __styles)
+        public static void PopulateColumnStyles(IServiceProvider serviceProvider, Styles styles)
         {
-            var __context = new XamlIlContext.Context<Styles>(d, new object[] { DataGridColumnNamespaceInfo.Singleton },
+            var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { DataGridColumnNamespaceInfo.Singleton },
                 "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.DataGridColumn.xaml");
-            __context.RootObject = __styles;
-            __context.IntermediateRoot = __styles;
-            __context.PushParent(__styles);
+            context.RootObject = styles;
+            context.IntermediateRoot = styles;
+            context.PushParent(styles);
 
             Setter ResourceSetter(AvaloniaProperty property, string resourceKey)
             {
                 var setter = new Setter();
-                __context.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = property;
-                __context.ProvideTargetProperty = "Value";
-                setter.Value = new DynamicResourceExtension(resourceKey).ProvideValue(__context);
-                __context.ProvideTargetProperty = null;
-                __context.PopParent();
+                context.ProvideTargetProperty = "Value";
+                setter.Value = new DynamicResourceExtension(resourceKey).ProvideValue(context);
+                context.ProvideTargetProperty = null;
+                context.PopParent();
                 return setter;
             }
 
             Setter TemplateSetter(Func<IServiceProvider, object> build)
             {
                 var setter = new Setter();
-                __context.PushParent(setter);
+                context.PushParent(setter);
                 setter.Property = TemplatedControl.TemplateProperty;
                 var template = new ControlTemplate();
-                __context.PushParent(template);
-                template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(build, __context);
-                __context.PopParent();
+                context.PushParent(template);
+                template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(build, context);
+                context.PopParent();
                 setter.Value = template;
-                __context.PopParent();
+                context.PopParent();
                 return setter;
             }
 
             var gripperStyle = new Style();
-            __context.PushParent(gripperStyle);
+            context.PushParent(gripperStyle);
             gripperStyle.Selector = Selectors.Class(Selectors.OfType(null, typeof(Thumb)), "ColumnHeaderGripper");
             gripperStyle.Setters.Add(ResourceSetter(TemplatedControl.BackgroundProperty, "MahApps.Brushes.Gray5"));
             gripperStyle.Setters.Add(new Setter
@@ -205,11 +205,11 @@ namespace CompiledAvaloniaXaml
                 Value = 8d,
             });
             gripperStyle.Setters.Add(TemplateSetter(new Func<IServiceProvider, object>(ColumnHeaderGripperTemplateBuilder.Build)));
-            __context.PopParent();
-            __styles.Add(gripperStyle);
+            context.PopParent();
+            styles.Add(gripperStyle);
 
             var headerStyle = new Style();
-            __context.PushParent(headerStyle);
+            context.PushParent(headerStyle);
             headerStyle.Selector = Selectors.OfType(null, typeof(DataGridColumnHeader));
             headerStyle.Setters.Add(ResourceSetter(TemplatedControl.BackgroundProperty, "MahApps.Brushes.White"));
             headerStyle.Setters.Add(ResourceSetter(TemplatedControl.BorderBrushProperty, "MahApps.Brushes.Gray5"));
@@ -260,8 +260,8 @@ namespace CompiledAvaloniaXaml
                 Value = VerticalAlignment.Center,
             });
             headerStyle.Setters.Add(TemplateSetter(new Func<IServiceProvider, object>(ColumnHeaderTemplateBuilder.Build)));
-            __context.PopParent();
-            __styles.Add(headerStyle);
+            context.PopParent();
+            styles.Add(headerStyle);
 
             var sortAscendingStyle = new Style
             {
@@ -281,7 +281,7 @@ namespace CompiledAvaloniaXaml
                 Property = Visual.IsVisibleProperty,
                 Value = true,
             });
-            __styles.Add(sortAscendingStyle);
+            styles.Add(sortAscendingStyle);
 
             var sortDescendingStyle = new Style
             {
@@ -306,7 +306,7 @@ namespace CompiledAvaloniaXaml
                 Property = Visual.IsVisibleProperty,
                 Value = true,
             });
-            __styles.Add(sortDescendingStyle);
+            styles.Add(sortDescendingStyle);
 
             var azureStyle = new Style
             {
@@ -317,17 +317,17 @@ namespace CompiledAvaloniaXaml
                 Property = Layoutable.MarginProperty,
                 Value = Thickness.Parse("0 0 0 10"),
             });
-            __styles.Add(azureStyle);
+            styles.Add(azureStyle);
 
-            __context.PopParent();
-            __context.AvaloniaNameScope.Complete();
+            context.PopParent();
+            context.AvaloniaNameScope.Complete();
         }
 
-        public static Styles CreateColumnStyles(IServiceProvider d)
+        public static Styles CreateColumnStyles(IServiceProvider serviceProvider)
         {
-            Styles __styles = new Styles();
-            PopulateColumnStyles(d, __styles);
-            return __styles;
+            Styles styles = new Styles();
+            PopulateColumnStyles(serviceProvider, styles);
+            return styles;
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Globalization;
 using Avalonia;
 using Avalonia.Controls;
@@ -59,7 +58,7 @@ namespace CompiledAvaloniaXaml
             setter = new Setter();
             context.PushParent(setter);
             setter.Property = TemplatedControl.BackgroundProperty;
-            setter.Value = (IBrush)new BrushConverter().ConvertFrom((ITypeDescriptorContext)context, CultureInfo.InvariantCulture, "Transparent");
+            setter.Value = new BrushConverter().ConvertFrom(context, CultureInfo.InvariantCulture, "Transparent");
             context.PopParent();
             style.Setters.Add(setter);
             setter = new Setter();

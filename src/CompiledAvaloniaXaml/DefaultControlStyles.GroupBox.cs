@@ -48,7 +48,7 @@ namespace CompiledAvaloniaXaml
             templateSetter.Property = TemplatedControl.TemplateProperty;
             var template = new ControlTemplate();
             context.PushParent(template);
-            template.Content = (Func<IServiceProvider, object>)XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(MetroGroupBoxTemplate.Build), context);
+            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(MetroGroupBoxTemplate.Build), context);
             context.PopParent();
             templateSetter.Value = template;
             context.PopParent();

@@ -22,7 +22,7 @@ namespace CompiledAvaloniaXaml
         public static void PopulateHamburgerButtonStyles(IServiceProvider serviceProvider, Styles styles)
         {
             XamlIlContext.Context<Styles> context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] {
-            (object)HamburgerButtonNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ButtonStyle.xaml"
+            HamburgerButtonNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ButtonStyle.xaml"
             );
             context.RootObject = styles;
             context.IntermediateRoot = styles;
@@ -132,7 +132,7 @@ namespace CompiledAvaloniaXaml
         public static void PopulateHamburgerListBoxStyles(IServiceProvider serviceProvider, Styles styles)
         {
             XamlIlContext.Context<Styles> context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] {
-            (object)HamburgerListBoxNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ListBoxStyle.xaml"
+            HamburgerListBoxNamespaceInfo.Singleton}, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/HamburgerMenu/ListBoxStyle.xaml"
             );
             context.RootObject = styles;
             context.IntermediateRoot = styles;

@@ -5,12 +5,11 @@ namespace CompiledAvaloniaXaml
 {
     partial class DefaultControlStyles
     {
-        static public void PopulateExpanderHeaderStyles(global::System.IServiceProvider d, global::Avalonia.Styling.Styles e)
+        static public void PopulateExpanderHeaderStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
         {   
-            var ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(d, new object[] { OdcExpanderHeaderNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/ExplorerBar/OdcExpanderHeader.xaml");
-            ctx.RootObject = e;
-            ctx.IntermediateRoot = e;
-            var styles = e;
+            var ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] { OdcExpanderHeaderNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/ExplorerBar/OdcExpanderHeader.xaml");
+            ctx.RootObject = styles;
+            ctx.IntermediateRoot = styles;
             var parent_0 = styles;
             ctx.PushParent(parent_0);
             var parent_1 = parent_0;
@@ -67,7 +66,7 @@ namespace CompiledAvaloniaXaml
             {
                 var obj8 = new Avalonia.Styling.Setter{};
                 obj8.@Property=global::Avalonia.Layout.Layoutable.HeightProperty;
-                obj8.@Value=(object)24.0;
+                obj8.@Value=24.0;
                 parent_9.Setters.Add(obj8);
             }
             var obj9 = new global::Avalonia.Styling.Setter();
@@ -145,7 +144,7 @@ namespace CompiledAvaloniaXaml
             {
                 var obj20 = new Avalonia.Styling.Setter{};
                 obj20.@Property=global::Avalonia.Visual.IsVisibleProperty;
-                obj20.@Value=(object)false;
+                obj20.@Value=false;
                 parent_23.Setters.Add(obj20);
             }
             parent_22.Add(obj19);
@@ -235,22 +234,21 @@ namespace CompiledAvaloniaXaml
             if((target=(object)parent_0 as global::Avalonia.StyledElement)!=null) global::Avalonia.Controls.NameScope.SetNameScope(target, ctx.AvaloniaNameScope);
             ctx.AvaloniaNameScope.Complete();
         }
-        static public global::Avalonia.Styling.Styles CreateExpanderHeaderStyles(global::System.IServiceProvider d)
+        static public global::Avalonia.Styling.Styles CreateExpanderHeaderStyles(global::System.IServiceProvider serviceProvider)
         {   var obj = new global::Avalonia.Styling.Styles();
-            PopulateExpanderHeaderStyles(d, obj);
+            PopulateExpanderHeaderStyles(serviceProvider, obj);
             return obj;
         }
-        static public global::Avalonia.Styling.Styles CreateExpanderHeaderStylesFromProvider(global::System.IServiceProvider d)
+        static public global::Avalonia.Styling.Styles CreateExpanderHeaderStylesFromProvider(global::System.IServiceProvider serviceProvider)
         {   var obj = new global::Avalonia.Styling.Styles();
-            PopulateExpanderHeaderStyles(d, obj);
+            PopulateExpanderHeaderStyles(serviceProvider, obj);
             return obj;
         }
-        static public void PopulateFlyoutsControlStyles(global::System.IServiceProvider d, global::Avalonia.Styling.Styles e)
+        static public void PopulateFlyoutsControlStyles(global::System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles)
         {   
-            var ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(d, new object[] { FlyoutsControlNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/FlyoutsControl.xaml");
-            ctx.RootObject = e;
-            ctx.IntermediateRoot = e;
-            var styles = e;
+            var ctx = new XamlIlContext.Context<global::Avalonia.Styling.Styles>(serviceProvider, new object[] { FlyoutsControlNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/FlyoutsControl.xaml");
+            ctx.RootObject = styles;
+            ctx.IntermediateRoot = styles;
             var parent_0 = styles;
             ctx.PushParent(parent_0);
             var parent_1 = parent_0;
@@ -265,7 +263,7 @@ namespace CompiledAvaloniaXaml
                 var obj1 = new Avalonia.Styling.Setter{};
                 obj1.@Property=
                     global::Avalonia.Input.InputElement.FocusableProperty;
-                obj1.@Value=(object)false;
+                obj1.@Value=false;
                 parent_5.Setters.Add(obj1);
             }
             var obj2 = new global::Avalonia.Styling.Setter();
@@ -279,19 +277,19 @@ namespace CompiledAvaloniaXaml
             {
                 var obj3 = new Avalonia.Styling.Setter{};
                 obj3.@Property=global::Avalonia.Layout.Layoutable.WidthProperty;
-                obj3.@Value=(object)300.0;
+                obj3.@Value=300.0;
                 parent_5.Setters.Add(obj3);
             }
             {
                 var obj4 = new Avalonia.Styling.Setter{};
                 obj4.@Property=global::Avalonia.Layout.Layoutable.HeightProperty;
-                obj4.@Value=(object)300.0;
+                obj4.@Value=300.0;
                 parent_5.Setters.Add(obj4);
             }
             {
                 var obj5 = new Avalonia.Styling.Setter{};
                 obj5.@Property=global::Avalonia.Visual.IsVisibleProperty;
-                obj5.@Value=(object)true;
+                obj5.@Value=true;
                 parent_5.Setters.Add(obj5);
             }
             {
@@ -327,9 +325,9 @@ namespace CompiledAvaloniaXaml
             if((target=(object)parent_0 as global::Avalonia.StyledElement)!=null) global::Avalonia.Controls.NameScope.SetNameScope(target, ctx.AvaloniaNameScope);
             ctx.AvaloniaNameScope.Complete();
         }
-        static public global::Avalonia.Styling.Styles CreateFlyoutsControlStyles(global::System.IServiceProvider d)
+        static public global::Avalonia.Styling.Styles CreateFlyoutsControlStyles(global::System.IServiceProvider serviceProvider)
         {   var obj = new global::Avalonia.Styling.Styles();
-            PopulateFlyoutsControlStyles(d, obj);
+            PopulateFlyoutsControlStyles(serviceProvider, obj);
             return obj;
         }
     }

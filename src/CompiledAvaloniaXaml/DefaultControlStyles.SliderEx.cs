@@ -211,7 +211,7 @@ namespace CompiledAvaloniaXaml
             Setter setter = new Setter();
             context.PushParent(setter);
             setter.Property = TemplatedControl.BackgroundProperty;
-            setter.Value = (IBrush)new BrushConverter().ConvertFrom(context, CultureInfo.InvariantCulture, "Transparent");
+            setter.Value = new BrushConverter().ConvertFrom(context, CultureInfo.InvariantCulture, "Transparent");
             context.PopParent();
             return setter;
         }

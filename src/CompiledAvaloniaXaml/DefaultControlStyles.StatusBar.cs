@@ -6,14 +6,14 @@ namespace CompiledAvaloniaXaml {
     
     internal partial class DefaultControlStyles {
         
-        public static global::Avalonia.Styling.Styles CreateSliderExStyles(System.IServiceProvider d) {
-            global::Avalonia.Styling.Styles bg;
-            bg = new global::Avalonia.Styling.Styles();
-            PopulateSliderExStyles(d, bg);
-            return bg;
+        public static global::Avalonia.Styling.Styles CreateSliderExStyles(System.IServiceProvider serviceProvider) {
+            global::Avalonia.Styling.Styles styles;
+            styles = new global::Avalonia.Styling.Styles();
+            PopulateSliderExStyles(serviceProvider, styles);
+            return styles;
         }
         
-        public static void PopulateStatusBarStyles(System.IServiceProvider d, global::Avalonia.Styling.Styles bg) {
+        public static void PopulateStatusBarStyles(System.IServiceProvider serviceProvider, global::Avalonia.Styling.Styles styles) {
             
             global::Avalonia.Styling.Style itemStyle = new global::Avalonia.Styling.Style();
             itemStyle.Selector = global::Avalonia.Styling.Selectors.OfType(
@@ -41,10 +41,10 @@ namespace CompiledAvaloniaXaml {
                         global::Avalonia.Controls.Primitives.TemplatedControl.TemplateProperty,
                         new global::Avalonia.Markup.Xaml.Templates.ControlTemplate() {
                             Content = global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(
-                                new Func<System.IServiceProvider, object>(StatusBarItemTemplate.Build), d)
+                                new Func<System.IServiceProvider, object>(StatusBarItemTemplate.Build), serviceProvider)
                         }));
             
-            bg.Add(itemStyle);
+            styles.Add(itemStyle);
             
             global::Avalonia.Styling.Style disabledStyle = new global::Avalonia.Styling.Style();
             disabledStyle.Selector = global::Avalonia.Styling.Selectors.Class(
@@ -58,14 +58,14 @@ namespace CompiledAvaloniaXaml {
                         new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension(
                                 "MahApps.Brushes.Gray2")));
             
-            bg.Add(disabledStyle);
+            styles.Add(disabledStyle);
         }
         
-        public static global::Avalonia.Styling.Styles BuildStatusBarStyles(System.IServiceProvider d) {
-            global::Avalonia.Styling.Styles bg;
-            bg = new global::Avalonia.Styling.Styles();
-            PopulateStatusBarStyles(d, bg);
-            return bg;
+        public static global::Avalonia.Styling.Styles BuildStatusBarStyles(System.IServiceProvider serviceProvider) {
+            global::Avalonia.Styling.Styles styles;
+            styles = new global::Avalonia.Styling.Styles();
+            PopulateStatusBarStyles(serviceProvider, styles);
+            return styles;
         }
     }
 }

@@ -40,8 +40,7 @@ namespace CompiledAvaloniaXaml
                 {
                     var extension = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension(@"MahApps.Brushes.White");
                     context.ProvideTargetProperty = "Value";
-                    var provideValueTarget = (global::System.IServiceProvider)context;
-                    var value = extension.ProvideValue(provideValueTarget);
+                    var value = extension.ProvideValue(context);
                     context.ProvideTargetProperty = null;
                     setter0Host.Value = value;
                 }
@@ -67,8 +66,7 @@ namespace CompiledAvaloniaXaml
                 {
                     var extension = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension(@"MahApps.Sizes.Font.TabItem");
                     context.ProvideTargetProperty = "Value";
-                    var provideValueTarget = (global::System.IServiceProvider)context;
-                    var value = extension.ProvideValue(provideValueTarget);
+                    var value = extension.ProvideValue(context);
                     context.ProvideTargetProperty = null;
                     setter0Host.Value = value;
                 }
@@ -86,8 +84,7 @@ namespace CompiledAvaloniaXaml
                 {
                     var extension = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension(@"MahApps.Brushes.GrayNormal");
                     context.ProvideTargetProperty = "Value";
-                    var provideValueTarget = (global::System.IServiceProvider)context;
-                    var value = extension.ProvideValue(provideValueTarget);
+                    var value = extension.ProvideValue(context);
                     context.ProvideTargetProperty = null;
                     setter0Host.Value = value;
                 }
@@ -105,8 +102,7 @@ namespace CompiledAvaloniaXaml
                 {
                     var extension = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension(@"MahApps.Brushes.GrayHover");
                     context.ProvideTargetProperty = "Value";
-                    var provideValueTarget = (global::System.IServiceProvider)context;
-                    var value = extension.ProvideValue(provideValueTarget);
+                    var value = extension.ProvideValue(context);
                     context.ProvideTargetProperty = null;
                     setter0Host.Value = value;
                 }
@@ -124,8 +120,7 @@ namespace CompiledAvaloniaXaml
                 {
                     var extension = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension(@"MahApps.Brushes.Highlight");
                     context.ProvideTargetProperty = "Value";
-                    var provideValueTarget = (global::System.IServiceProvider)context;
-                    var value = extension.ProvideValue(provideValueTarget);
+                    var value = extension.ProvideValue(context);
                     context.ProvideTargetProperty = null;
                     setter0Host.Value = value;
                 }
@@ -143,8 +138,7 @@ namespace CompiledAvaloniaXaml
                 {
                     var extension = new global::Avalonia.Markup.Xaml.MarkupExtensions.DynamicResourceExtension(@"MahApps.Brushes.Accent");
                     context.ProvideTargetProperty = "Value";
-                    var provideValueTarget = (global::System.IServiceProvider)context;
-                    var value = extension.ProvideValue(provideValueTarget);
+                    var value = extension.ProvideValue(context);
                     context.ProvideTargetProperty = null;
                     setter0Host.Value = value;
                 }
@@ -198,8 +192,7 @@ namespace CompiledAvaloniaXaml
                     extensionHost.ConverterParameter = global::Avalonia.ExtendedToolkit.Controls.UnderlinedType.TabPanel;
                     context.PopParent();
                     context.ProvideTargetProperty = "Value";
-                    var provideValueTarget = (global::System.IServiceProvider)context;
-                    var value = extension.ProvideValue(provideValueTarget);
+                    var value = extension.ProvideValue(context);
                     context.ProvideTargetProperty = null;
                     setter0Host.Value = value;
                 }

@@ -49,7 +49,7 @@ namespace CompiledAvaloniaXaml
                 Property = TemplatedControl.TemplateProperty,
                 Value = new ControlTemplate
                 {
-                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1((Func<IServiceProvider, object>)UnderlineTemplateFactory.Build, context)
+                    Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(UnderlineTemplateFactory.Build, context)
                 }
             });
             context.PopParent();
@@ -112,7 +112,7 @@ namespace CompiledAvaloniaXaml
             templateSetter.Property = TemplatedControl.TemplateProperty;
             var template = new ControlTemplate();
             context.PushParent(template);
-            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1((Func<IServiceProvider, object>)WindowButtonTemplateFactory.Build, context);
+            template.Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(WindowButtonTemplateFactory.Build, context);
             context.PopParent();
             templateSetter.Value = template;
             context.PopParent();

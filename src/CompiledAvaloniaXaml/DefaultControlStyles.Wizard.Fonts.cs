@@ -15,16 +15,16 @@ using Avalonia.ExtendedToolkit.Controls;
 namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles {
-        public static Avalonia.Styling.Styles CreateWindowCommandsStyles(System.IServiceProvider d)
+        public static Avalonia.Styling.Styles CreateWindowCommandsStyles(System.IServiceProvider serviceProvider)
         {
             var self = new Avalonia.Styling.Styles();
-            BuildWindowCommandsStyles(d, self);
+            BuildWindowCommandsStyles(serviceProvider, self);
             return self;
         }
 
-        public static void PopulateWizardStyles(System.IServiceProvider d, Avalonia.Styling.Styles self)
+        public static void PopulateWizardStyles(System.IServiceProvider serviceProvider, Avalonia.Styling.Styles self)
         {
-            var ctx = new XamlIlContext.Context<Avalonia.Styling.Styles>(d, new object[] { WizardNamespaceInfo.Singleton },
+            var ctx = new XamlIlContext.Context<Avalonia.Styling.Styles>(serviceProvider, new object[] { WizardNamespaceInfo.Singleton },
                 "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/Wizard.xaml");
             ctx.RootObject = self;
             ctx.IntermediateRoot = self;
@@ -125,16 +125,16 @@ namespace CompiledAvaloniaXaml
             ctx.AvaloniaNameScope.Complete();
         }
 
-        public static Avalonia.Styling.Styles CreateWizardStyles(System.IServiceProvider d)
+        public static Avalonia.Styling.Styles CreateWizardStyles(System.IServiceProvider serviceProvider)
         {
             var self = new Avalonia.Styling.Styles();
-            PopulateWizardStyles(d, self);
+            PopulateWizardStyles(serviceProvider, self);
             return self;
         }
 
-        public static void PopulateFontStyles(System.IServiceProvider d, Avalonia.Styling.Styles self)
+        public static void PopulateFontStyles(System.IServiceProvider serviceProvider, Avalonia.Styling.Styles self)
         {
-            var ctx = new XamlIlContext.Context<Avalonia.Styling.Styles>(d, new object[] { FontsNamespaceInfo.Singleton },
+            var ctx = new XamlIlContext.Context<Avalonia.Styling.Styles>(serviceProvider, new object[] { FontsNamespaceInfo.Singleton },
                 "avares://Avalonia.ExtendedToolkit/Styles/Fonts.xaml");
             ctx.RootObject = self;
             ctx.IntermediateRoot = self;
@@ -174,45 +174,45 @@ namespace CompiledAvaloniaXaml
             ctx.AvaloniaNameScope.Complete();
         }
 
-        public static Avalonia.Styling.Styles CreateFontStyles(System.IServiceProvider d)
+        public static Avalonia.Styling.Styles CreateFontStyles(System.IServiceProvider serviceProvider)
         {
             var self = new Avalonia.Styling.Styles();
-            PopulateFontStyles(d, self);
+            PopulateFontStyles(serviceProvider, self);
             return self;
         }
 
-        public static Avalonia.Styling.Styles CreateSecondaryStyles2(System.IServiceProvider d)
+        public static Avalonia.Styling.Styles CreateSecondaryStyles2(System.IServiceProvider serviceProvider)
         {
             var self = new Avalonia.Styling.Styles();
-            PopulateWizardStyles(d, self);
+            PopulateWizardStyles(serviceProvider, self);
             return self;
         }
 
-        public static Avalonia.Styling.Styles CreateTertiaryStyles2(System.IServiceProvider d)
+        public static Avalonia.Styling.Styles CreateTertiaryStyles2(System.IServiceProvider serviceProvider)
         {
             var self = new Avalonia.Styling.Styles();
-            PopulateWizardStyles(d, self);
+            PopulateWizardStyles(serviceProvider, self);
             return self;
         }
 
-        public static Avalonia.Styling.Styles CreateQuaternaryStyles(System.IServiceProvider d)
+        public static Avalonia.Styling.Styles CreateQuaternaryStyles(System.IServiceProvider serviceProvider)
         {
             var self = new Avalonia.Styling.Styles();
-            PopulateWizardStyles(d, self);
+            PopulateWizardStyles(serviceProvider, self);
             return self;
         }
 
-        public static Avalonia.Styling.Styles CreateQuinaryStyles(System.IServiceProvider d)
+        public static Avalonia.Styling.Styles CreateQuinaryStyles(System.IServiceProvider serviceProvider)
         {
             var self = new Avalonia.Styling.Styles();
-            PopulateWizardStyles(d, self);
+            PopulateWizardStyles(serviceProvider, self);
             return self;
         }
 
-        public static Avalonia.Styling.Styles CreateSenaryStyles(System.IServiceProvider d)
+        public static Avalonia.Styling.Styles CreateSenaryStyles(System.IServiceProvider serviceProvider)
         {
             var self = new Avalonia.Styling.Styles();
-            PopulateWizardStyles(d, self);
+            PopulateWizardStyles(serviceProvider, self);
             return self;
         }
 

@@ -16,10 +16,10 @@ namespace CompiledAvaloniaXaml
     {
         public static object Build(IServiceProvider serviceProvider)
         {
-            var previous = CalendarButton("PART_PreviousButton", "CalendarItemPrevious", 0, serviceProvider);
-            var header = CalendarButton("PART_HeaderButton", "CalendarItemHeader", 1, serviceProvider);
+            var previous = HeaderRowButton("PART_PreviousButton", "CalendarItemPrevious", 0, serviceProvider);
+            var header = HeaderRowButton("PART_HeaderButton", "CalendarItemHeader", 1, serviceProvider);
             header.HorizontalAlignment = HorizontalAlignment.Center;
-            var next = CalendarButton("PART_NextButton", "CalendarItemNext", 2, serviceProvider);
+            var next = HeaderRowButton("PART_NextButton", "CalendarItemNext", 2, serviceProvider);
             var headerRow = new Grid
             {
                 ColumnDefinitions = ColumnDefinitions.Parse("Auto,*,Auto"),
@@ -50,7 +50,7 @@ namespace CompiledAvaloniaXaml
             return new Panel { Children = { border, disabledVisual } }.Named("Root", serviceProvider);
         }
 
-        private static Button CalendarButton(string name, string styleClass, int column, IServiceProvider serviceProvider)
+        private static Button HeaderRowButton(string name, string styleClass, int column, IServiceProvider serviceProvider)
         {
             var button = new Button
             {

@@ -45,7 +45,7 @@ namespace CompiledAvaloniaXaml
             pathIconStyle.Selector = global::Avalonia.Styling.Selectors.Class(global::Avalonia.Styling.Selectors.OfType(null, typeof(global::Avalonia.Controls.ContentControl)), "PathIcon");
             pathIconStyle.Setters.Add(new global::Avalonia.Styling.Setter() {
                 Property = global::Avalonia.Layout.Layoutable.HeightProperty,
-                Value = (double)16});
+                Value = 16d});
             pathIconStyle.Setters.Add(new global::Avalonia.Styling.Setter() {
                 Property = global::Avalonia.Layout.Layoutable.HorizontalAlignmentProperty,
                 Value = global::Avalonia.Layout.HorizontalAlignment.Center});
@@ -71,7 +71,7 @@ namespace CompiledAvaloniaXaml
                 Value = global::Avalonia.Layout.VerticalAlignment.Center});
             pathIconStyle.Setters.Add(new global::Avalonia.Styling.Setter() {
                 Property = global::Avalonia.Layout.Layoutable.WidthProperty,
-                Value = (double)16});
+                Value = 16d});
             context.PopParent();
             styles.Add(pathIconStyle);
             context.PopParent();

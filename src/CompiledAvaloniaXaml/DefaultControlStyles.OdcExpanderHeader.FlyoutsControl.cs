@@ -24,13 +24,13 @@ namespace CompiledAvaloniaXaml
             {
                 var obj1 = new Avalonia.Styling.Setter{};
                 obj1.@Property=global::Avalonia.ExtendedToolkit.Controls.OdcExpanderHeader.CollapseGeometryProperty;
-                obj1.@Value=(global::Avalonia.Media.Geometry)global::Avalonia.Media.Geometry.Parse("M0.5,0.5 L4.0,4.0 7.5,0.5 M0.5,4.5 L4.0,8.0 7.5,4.5");
+                obj1.@Value=global::Avalonia.Media.Geometry.Parse("M0.5,0.5 L4.0,4.0 7.5,0.5 M0.5,4.5 L4.0,8.0 7.5,4.5");
                 parent_9.Setters.Add(obj1);
             }
             {
                 var obj2 = new Avalonia.Styling.Setter{};
                 obj2.@Property=global::Avalonia.ExtendedToolkit.Controls.OdcExpanderHeader.CornerRadiusProperty;
-                obj2.@Value=(global::Avalonia.CornerRadius)global::Avalonia.CornerRadius.Parse("8,8,0,0");
+                obj2.@Value=global::Avalonia.CornerRadius.Parse("8,8,0,0");
                 parent_9.Setters.Add(obj2);
             }
             var obj3 = new global::Avalonia.Styling.Setter();
@@ -48,7 +48,7 @@ namespace CompiledAvaloniaXaml
             {
                 var obj5 = new Avalonia.Styling.Setter{};
                 obj5.@Property=global::Avalonia.Controls.Primitives.TemplatedControl.BorderThicknessProperty;
-                obj5.@Value=(global::Avalonia.Thickness)global::Avalonia.Thickness.Parse("1");
+                obj5.@Value=global::Avalonia.Thickness.Parse("1");
                 parent_9.Setters.Add(obj5);
             }
             var obj6 = new global::Avalonia.Styling.Setter();
@@ -223,7 +223,7 @@ namespace CompiledAvaloniaXaml
                 obj30.@Property=global::Avalonia.Visual.RenderTransformProperty;
                 {
                     var obj31 = new global::Avalonia.Media.RotateTransform{};
-                    obj31.@Angle=(System.Double)180.0;
+                    obj31.@Angle=180.0;
                     obj30.@Value=obj31;
                 }
                 parent_49.Setters.Add(obj30);

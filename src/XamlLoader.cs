@@ -20,8 +20,8 @@ namespace Avalonia.ExtendedToolkit
             // GroupBox, DataGrid, CheckBox, ComboBox, ContentControl
             [DefaultControls + "Controls.GroupBox.xaml"] = DefaultControlStyles.PopulateGroupBoxStyles,
             [DefaultControls + "Controls.DataGridRow.xaml"] = DefaultControlStyles.PopulateDataGridRowStyles,
-            [DefaultControls + "Controls.DataGridCell.xaml"] = DefaultControlStyles.PopulateCellStyles,
-            [DefaultControls + "Controls.DataGridColumn.xaml"] = DefaultControlStyles.PopulateColumnStyles,
+            [DefaultControls + "Controls.DataGridCell.xaml"] = DefaultControlStyles.PopulateDataGridCellStyles,
+            [DefaultControls + "Controls.DataGridColumn.xaml"] = DefaultControlStyles.PopulateDataGridColumnStyles,
             [DefaultControls + "Controls.CheckBox.xaml"] = DefaultControlStyles.PopulateMetroCheckBoxStyles,
             [DefaultControls + "Controls.ComboBox.xaml"] = DefaultControlStyles.PopulateComboBoxStyles,
             [DefaultControls + "Controls.ContentControl.xaml"] = DefaultControlStyles.PopulateContentControlStyles,
@@ -29,7 +29,7 @@ namespace Avalonia.ExtendedToolkit
             [DefaultControls + "Controls.Buttons.xaml"] = DefaultControlStyles.PopulateMetroButtonStyles,
             [DefaultControls + "Controls.Buttons.Flat.xaml"] = DefaultControlStyles.PopulateFlatButtonStyles,
             [DefaultControls + "Controls.CalendarButton.xaml"] = DefaultControlStyles.PopulateCalendarButtonStyles,
-            [ExtendedControls + "DropDownButton.xaml"] = DefaultControlStyles.AddDropDownButtonStyles,
+            [ExtendedControls + "DropDownButton.xaml"] = DefaultControlStyles.PopulateDropDownButtonStyles,
             // Menus, headers, windows, busy indicator
             [ExtendedControls + "HamburgerMenu/ButtonStyle.xaml"] = DefaultControlStyles.PopulateHamburgerButtonStyles,
             [ExtendedControls + "HamburgerMenu/ListBoxStyle.xaml"] = DefaultControlStyles.PopulateHamburgerListBoxStyles,
@@ -38,9 +38,9 @@ namespace Avalonia.ExtendedToolkit
             [ExtendedControls + "MetroWindow%20_old.xaml"] = DefaultControlStyles.PopulateMetroWindowStyles,
             [ExtendedControls + "BusyIndicator.xaml"] = DefaultControlStyles.PopulateBusyIndicatorStyles,
             // Window commands, underline, wizard, fonts
-            [ExtendedControls + "WindowCommands.xaml"] = DefaultControlStyles.BuildWindowCommandsStyles,
-            [ExtendedControls + "Underline.xaml"] = DefaultControlStyles.BuildUnderlineStyles,
-            [ExtendedControls + "WindowButtonCommands.xaml"] = DefaultControlStyles.BuildWindowButtonCommandsStyles,
+            [ExtendedControls + "WindowCommands.xaml"] = DefaultControlStyles.PopulateWindowCommandsStyles,
+            [ExtendedControls + "Underline.xaml"] = DefaultControlStyles.PopulateUnderlineStyles,
+            [ExtendedControls + "WindowButtonCommands.xaml"] = DefaultControlStyles.PopulateWindowButtonCommandsStyles,
             [ExtendedControls + "Wizard.xaml"] = DefaultControlStyles.PopulateWizardStyles,
             ["avares://Avalonia.ExtendedToolkit/Styles/Fonts.xaml"] = DefaultControlStyles.PopulateFontStyles,
             // Ranges
@@ -50,7 +50,7 @@ namespace Avalonia.ExtendedToolkit
             [DefaultControls + "Controls.ProgressBar.xaml"] = DefaultControlStyles.PopulateProgressBarStyles,
             [DefaultControls + "Controls.RadioButton.xaml"] = DefaultControlStyles.PopulateRadioButtonStyles,
             // Lists, tabs, trees, calendar, expander
-            [DefaultControls + "Controls.TreeView.xaml"] = DefaultControlStyles.ApplyTreeViewStyles,
+            [DefaultControls + "Controls.TreeView.xaml"] = DefaultControlStyles.PopulateTreeViewStyles,
             [DefaultControls + "Controls.TabControl.xaml"] = DefaultControlStyles.PopulateTabControlStyles,
             [DefaultControls + "Controls.CalendarDayButton.xaml"] = DefaultControlStyles.PopulateCalendarDayButtonStyles,
             [DefaultControls + "Controls.CalendarItem.xaml"] = DefaultControlStyles.PopulateCalendarItemStyles,

@@ -12,7 +12,7 @@ namespace CompiledAvaloniaXaml
         public static Avalonia.Styling.Styles BuildTreeViewStyles(global::System.IServiceProvider serviceProvider)
         {
             global::Avalonia.Styling.Styles styles = new Avalonia.Styling.Styles();
-            ApplyTreeViewStyles(serviceProvider, styles);
+            PopulateTreeViewStyles(serviceProvider, styles);
             return styles;
         }
 

@@ -26,11 +26,11 @@ namespace CompiledAvaloniaXaml
         public static Styles CreateDefaultHeaderStyles(IServiceProvider serviceProvider)
         {
             Styles styles = new Styles();
-            PopulateColumnStyles(serviceProvider, styles);
+            PopulateDataGridColumnStyles(serviceProvider, styles);
             return styles;
         }
 
-        public static void PopulateCellStyles(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateDataGridCellStyles(IServiceProvider serviceProvider, Styles styles)
         {
             var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { DataGridCellNamespaceInfo.Singleton },
                 "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.DataGridCell.xaml");
@@ -154,14 +154,14 @@ namespace CompiledAvaloniaXaml
             context.AvaloniaNameScope.Complete();
         }
 
-        public static Styles CreateCellStyles(IServiceProvider serviceProvider)
+        public static Styles CreateDataGridCellStyles(IServiceProvider serviceProvider)
         {
             Styles styles = new Styles();
-            PopulateCellStyles(serviceProvider, styles);
+            PopulateDataGridCellStyles(serviceProvider, styles);
             return styles;
         }
 
-        public static void PopulateColumnStyles(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateDataGridColumnStyles(IServiceProvider serviceProvider, Styles styles)
         {
             var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { DataGridColumnNamespaceInfo.Singleton },
                 "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/Controls.DataGridColumn.xaml");
@@ -323,10 +323,10 @@ namespace CompiledAvaloniaXaml
             context.AvaloniaNameScope.Complete();
         }
 
-        public static Styles CreateColumnStyles(IServiceProvider serviceProvider)
+        public static Styles CreateDataGridColumnStyles(IServiceProvider serviceProvider)
         {
             Styles styles = new Styles();
-            PopulateColumnStyles(serviceProvider, styles);
+            PopulateDataGridColumnStyles(serviceProvider, styles);
             return styles;
         }
     }

@@ -15,7 +15,7 @@ namespace CompiledAvaloniaXaml
     [EditorBrowsable(EditorBrowsableState.Never)]
     internal partial class DefaultControlStyles
     {
-        public static void AddDropDownButtonStyles(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateDropDownButtonStyles(IServiceProvider serviceProvider, Styles styles)
         {
             var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { DropDownButtonNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/DropDownButton.xaml");
             context.RootObject = styles;
@@ -139,21 +139,21 @@ namespace CompiledAvaloniaXaml
         public static Styles CreateDropDownButtonStyles(IServiceProvider serviceProvider)
         {
             var styles = new Styles();
-            AddDropDownButtonStyles(serviceProvider, styles);
+            PopulateDropDownButtonStyles(serviceProvider, styles);
             return styles;
         }
 
         public static Styles CreateDropDownButtonThemeStyles(IServiceProvider serviceProvider)
         {
             var styles = new Styles();
-            AddDropDownButtonStyles(serviceProvider, styles);
+            PopulateDropDownButtonStyles(serviceProvider, styles);
             return styles;
         }
 
         public static Styles CreateDropDownButtonTemplateStyles(IServiceProvider serviceProvider)
         {
             var styles = new Styles();
-            AddDropDownButtonStyles(serviceProvider, styles);
+            PopulateDropDownButtonStyles(serviceProvider, styles);
             return styles;
         }
     }

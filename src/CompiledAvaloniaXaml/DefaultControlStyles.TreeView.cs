@@ -19,7 +19,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static void ApplyTreeViewStyles(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateTreeViewStyles(IServiceProvider serviceProvider, Styles styles)
         {
             Func<string, string, Type> resolveType = (ns, name) => name == nameof(ItemHelper) ? typeof(ItemHelper) : null;
 

@@ -17,7 +17,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static void BuildUnderlineStyles(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateUnderlineStyles(IServiceProvider serviceProvider, Styles styles)
         {
             var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { UnderlineNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/Underline.xaml");
             context.RootObject = styles;
@@ -64,11 +64,11 @@ namespace CompiledAvaloniaXaml
         public static Styles CreateUnderlineStyles(IServiceProvider serviceProvider)
         {
             var styles = new Styles();
-            BuildUnderlineStyles(serviceProvider, styles);
+            PopulateUnderlineStyles(serviceProvider, styles);
             return styles;
         }
 
-        public static void BuildWindowButtonCommandsStyles(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateWindowButtonCommandsStyles(IServiceProvider serviceProvider, Styles styles)
         {
             var context = new XamlIlContext.Context<Styles>(serviceProvider, new object[] { WindowButtonCommandsNamespaceInfo.Singleton }, "avares://Avalonia.ExtendedToolkit/Styles/ExtendedControls/WindowButtonCommands.xaml");
             context.RootObject = styles;
@@ -173,7 +173,7 @@ namespace CompiledAvaloniaXaml
         public static Styles CreateWindowButtonCommandsStyles(IServiceProvider serviceProvider)
         {
             var styles = new Styles();
-            BuildWindowButtonCommandsStyles(serviceProvider, styles);
+            PopulateWindowButtonCommandsStyles(serviceProvider, styles);
             return styles;
         }
     }

@@ -15,7 +15,7 @@ namespace CompiledAvaloniaXaml
 {
     internal partial class DefaultControlStyles
     {
-        public static void BuildWindowCommandsStyles(IServiceProvider serviceProvider, Styles styles)
+        public static void PopulateWindowCommandsStyles(IServiceProvider serviceProvider, Styles styles)
         {
             styles.Add(new Style(x => x.OfType<Button>().Class("WindowCommands"))
             {

@@ -18,7 +18,7 @@ namespace CompiledAvaloniaXaml
         public static Avalonia.Styling.Styles CreateWindowCommandsStyles(System.IServiceProvider serviceProvider)
         {
             var self = new Avalonia.Styling.Styles();
-            BuildWindowCommandsStyles(serviceProvider, self);
+            PopulateWindowCommandsStyles(serviceProvider, self);
             return self;
         }
 

@@ -22,7 +22,7 @@ namespace CompiledAvaloniaXaml {
 
             rootInstance.Resources.Add("BorderThicknessToStrokeThicknessConverter", new ThicknessToDoubleConverter {TakeThicknessSide = ThicknessSideType.Left});
 
-            var flatButton = BeginStyle(__context, Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroButton)), "MetroFlatButton"));
+            var flatButton = BeginStyle(__context, Selectors.Class(Selectors.OfType(null, typeof(MetroButton)), "MetroFlatButton"));
             AddDynamicResourceSetter(__context, flatButton, TemplatedControl.BackgroundProperty, "MahApps.Brushes.FlatButton.Background");
             flatButton.Setters.Add(new Setter {Property = TemplatedControl.BorderThicknessProperty, Value = Thickness.Parse("0")});
             AddDynamicResourceSetter(__context, flatButton, TemplatedControl.FontSizeProperty, "MahApps.Sizes.Font.FlatButton");
@@ -31,20 +31,20 @@ namespace CompiledAvaloniaXaml {
             flatButton.Setters.Add(new Setter {Property = TemplatedControl.TemplateProperty, Value = new ControlTemplate {Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(FlatButtonTemplate.Build), __context)}});
             EndStyle(__context, rootInstance, flatButton);
 
-            var flatButtonPointerOver = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroButton)), "MetroFlatButton"), ":pointerover"));
+            var flatButtonPointerOver = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.OfType(null, typeof(MetroButton)), "MetroFlatButton"), ":pointerover"));
             AddDarkGrayBackgroundSetter(__context, flatButtonPointerOver);
             EndStyle(__context, rootInstance, flatButtonPointerOver);
 
-            var flatButtonPressed = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroButton)), "MetroFlatButton"), ":pressed"));
+            var flatButtonPressed = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.OfType(null, typeof(MetroButton)), "MetroFlatButton"), ":pressed"));
             AddDynamicResourceSetter(__context, flatButtonPressed, TemplatedControl.BackgroundProperty, "MahApps.Brushes.FlatButton.PressedBackground");
             AddDynamicResourceSetter(__context, flatButtonPressed, TemplatedControl.ForegroundProperty, "MahApps.Brushes.FlatButton.PressedForeground");
             EndStyle(__context, rootInstance, flatButtonPressed);
 
-            var flatButtonDisabled = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroButton)), "MetroFlatButton"), ":disabled"));
+            var flatButtonDisabled = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.OfType(null, typeof(MetroButton)), "MetroFlatButton"), ":disabled"));
             AddDynamicResourceSetter(__context, flatButtonDisabled, TemplatedControl.ForegroundProperty, "MahApps.Brushes.Gray10");
             EndStyle(__context, rootInstance, flatButtonDisabled);
 
-            var flatToggleButton = BeginStyle(__context, Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroToggleButton)), "MetroFlatToggleButton"));
+            var flatToggleButton = BeginStyle(__context, Selectors.Class(Selectors.OfType(null, typeof(MetroToggleButton)), "MetroFlatToggleButton"));
             AddDynamicResourceSetter(__context, flatToggleButton, TemplatedControl.BackgroundProperty, "MahApps.Brushes.FlatButton.Background");
             flatToggleButton.Setters.Add(new Setter {Property = TemplatedControl.BorderThicknessProperty, Value = Thickness.Parse("0")});
             AddDynamicResourceSetter(__context, flatToggleButton, TemplatedControl.FontSizeProperty, "MahApps.Sizes.Font.FlatButton");
@@ -53,31 +53,31 @@ namespace CompiledAvaloniaXaml {
             flatToggleButton.Setters.Add(new Setter {Property = TemplatedControl.TemplateProperty, Value = new ControlTemplate {Content = XamlIlRuntimeHelpers.DeferredTransformationFactoryV1(new Func<IServiceProvider, object>(FlatToggleButtonTemplate.Build), __context)}});
             EndStyle(__context, rootInstance, flatToggleButton);
 
-            var flatToggleButtonChecked = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":checked"));
+            var flatToggleButtonChecked = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.OfType(null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":checked"));
             AddDynamicResourceSetter(__context, flatToggleButtonChecked, TemplatedControl.BackgroundProperty, "MahApps.Brushes.Accent");
             AddDynamicResourceSetter(__context, flatToggleButtonChecked, TemplatedControl.ForegroundProperty, "MahApps.Brushes.FlatButton.PressedForeground");
             EndStyle(__context, rootInstance, flatToggleButtonChecked);
 
-            var flatToggleButtonUncheckedPointerOver = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.Class(Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":pointerover"), ":unchecked"), ":pointerover"));
+            var flatToggleButtonUncheckedPointerOver = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.Class(Selectors.Class(Selectors.OfType(null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":pointerover"), ":unchecked"), ":pointerover"));
             AddDarkGrayBackgroundSetter(__context, flatToggleButtonUncheckedPointerOver);
             EndStyle(__context, rootInstance, flatToggleButtonUncheckedPointerOver);
 
-            var flatToggleButtonCheckedPointerOver = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.Class(Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":pointerover"), ":checked"), ":pointerover"));
+            var flatToggleButtonCheckedPointerOver = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.Class(Selectors.Class(Selectors.OfType(null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":pointerover"), ":checked"), ":pointerover"));
             AddDynamicResourceSetter(__context, flatToggleButtonCheckedPointerOver, TemplatedControl.BackgroundProperty, "MahApps.Brushes.Accent2");
             AddDynamicResourceSetter(__context, flatToggleButtonCheckedPointerOver, TemplatedControl.ForegroundProperty, "MahApps.Brushes.FlatButton.PressedForeground");
             EndStyle(__context, rootInstance, flatToggleButtonCheckedPointerOver);
 
-            var flatToggleButtonPressedChecked = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":pressed"));
+            var flatToggleButtonPressedChecked = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.OfType(null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":pressed"));
             AddDynamicResourceSetter(__context, flatToggleButtonPressedChecked, TemplatedControl.BackgroundProperty, "MahApps.Brushes.FlatButton.PressedBackground");
             AddDynamicResourceSetter(__context, flatToggleButtonPressedChecked, TemplatedControl.ForegroundProperty, "MahApps.Brushes.FlatButton.PressedForeground");
             EndStyle(__context, rootInstance, flatToggleButtonPressedChecked);
 
-            var flatToggleButtonPressed = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":pressed"), ":checked"));
+            var flatToggleButtonPressed = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.Class(Selectors.OfType(null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":pressed"), ":checked"));
             AddDynamicResourceSetter(__context, flatToggleButtonPressed, TemplatedControl.BackgroundProperty, "MahApps.Brushes.Accent3");
             AddDynamicResourceSetter(__context, flatToggleButtonPressed, TemplatedControl.ForegroundProperty, "MahApps.Brushes.FlatButton.PressedForeground");
             EndStyle(__context, rootInstance, flatToggleButtonPressed);
 
-            var flatToggleButtonDisabled = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":disabled"));
+            var flatToggleButtonDisabled = BeginStyle(__context, Selectors.Class(Selectors.Class(Selectors.OfType(null, typeof(MetroToggleButton)), "MetroFlatToggleButton"), ":disabled"));
             AddDynamicResourceSetter(__context, flatToggleButtonDisabled, TemplatedControl.ForegroundProperty, "MahApps.Brushes.Gray2");
             EndStyle(__context, rootInstance, flatToggleButtonDisabled);
 

@@ -21,7 +21,7 @@ namespace CompiledAvaloniaXaml
 
         private static Selector MetroCheckBoxSelector()
         {
-            return Selectors.OfType((Selector)null, typeof(Avalonia.ExtendedToolkit.Controls.MetroCheckBox));
+            return Selectors.OfType(null, typeof(Avalonia.ExtendedToolkit.Controls.MetroCheckBox));
         }
 
         private static Selector DisabledMetroCheckBoxSelector()
@@ -127,7 +127,7 @@ namespace CompiledAvaloniaXaml
         {
             styles.Add(new Style
             {
-                Selector = Selectors.OfType((Selector)null, typeof(Avalonia.Controls.ComboBox)),
+                Selector = Selectors.OfType(null, typeof(Avalonia.Controls.ComboBox)),
                 Setters =
                 {
                     new Setter(Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty, DynamicResource("ThemeBackgroundBrush")),
@@ -147,7 +147,7 @@ namespace CompiledAvaloniaXaml
         {
             styles.Add(new Style
             {
-                Selector = Selectors.OfType((Selector)null, typeof(Avalonia.Controls.ContentControl)),
+                Selector = Selectors.OfType(null, typeof(Avalonia.Controls.ContentControl)),
                 Setters =
                 {
                     new Setter(Avalonia.Controls.Primitives.TemplatedControl.BackgroundProperty, DynamicResource("ThemeBackgroundBrush")),

@@ -61,7 +61,7 @@ namespace CompiledAvaloniaXaml
 
             var mainStyle = new Style();
             context.PushParent(mainStyle);
-            mainStyle.Selector = Selectors.OfType((Selector)null, typeof(DropDownButton));
+            mainStyle.Selector = Selectors.OfType(null, typeof(DropDownButton));
             AddResourceSetter(mainStyle, DropDownButton.ArrowBrushProperty, "MahApps.Brushes.BlackColor");
             AddResourceSetter(mainStyle, DropDownButton.ArrowMouseOverBrushProperty, "MahApps.Brushes.Accent");
             AddResourceSetter(mainStyle, DropDownButton.ArrowPressedBrushProperty, "MahApps.Brushes.BlackColor");
@@ -90,43 +90,43 @@ namespace CompiledAvaloniaXaml
 
             var focusedStyle = new Style();
             context.PushParent(focusedStyle);
-            focusedStyle.Selector = Selectors.Class(Selectors.OfType((Selector)null, typeof(DropDownButton)), ":focused");
+            focusedStyle.Selector = Selectors.Class(Selectors.OfType(null, typeof(DropDownButton)), ":focused");
             AddResourceSetter(focusedStyle, TemplatedControl.BorderBrushProperty, "MahApps.Brushes.Accent");
             context.PopParent();
             styles.Add(focusedStyle);
 
-            var disabledStyle = new Style { Selector = Selectors.Class(Selectors.OfType((Selector)null, typeof(DropDownButton)), ":disabled") };
+            var disabledStyle = new Style { Selector = Selectors.Class(Selectors.OfType(null, typeof(DropDownButton)), ":disabled") };
             disabledStyle.Setters.Add(new Setter { Property = Visual.OpacityProperty, Value = 0.55 });
             styles.Add(disabledStyle);
 
-            var emptyContentStyle = new Style { Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.PropertyEquals(Selectors.OfType((Selector)null, typeof(DropDownButton)), DropDownButton.ContentProperty, null)), typeof(ContentControlEx)), "PART_ButtonContent") };
+            var emptyContentStyle = new Style { Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.PropertyEquals(Selectors.OfType(null, typeof(DropDownButton)), DropDownButton.ContentProperty, null)), typeof(ContentControlEx)), "PART_ButtonContent") };
             emptyContentStyle.Setters.Add(new Setter { Property = Layoutable.MarginProperty, Value = Thickness.Parse("0") });
             styles.Add(emptyContentStyle);
 
-            var verticalArrowStyle = new Style { Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.PropertyEquals(Selectors.OfType((Selector)null, typeof(DropDownButton)), DropDownButton.OrientationProperty, global::Avalonia.Layout.Orientation.Vertical)), typeof(global::Avalonia.Controls.ContentControl)), "PART_Arrow") };
+            var verticalArrowStyle = new Style { Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.PropertyEquals(Selectors.OfType(null, typeof(DropDownButton)), DropDownButton.OrientationProperty, global::Avalonia.Layout.Orientation.Vertical)), typeof(global::Avalonia.Controls.ContentControl)), "PART_Arrow") };
             verticalArrowStyle.Setters.Add(new Setter { Property = global::Avalonia.Controls.DockPanel.DockProperty, Value = global::Avalonia.Controls.Dock.Bottom });
             verticalArrowStyle.Setters.Add(new Setter { Property = Layoutable.MarginProperty, Value = Thickness.Parse("0 0 0 3") });
             styles.Add(verticalArrowStyle);
 
-            var verticalContentStyle = new Style { Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.PropertyEquals(Selectors.OfType((Selector)null, typeof(DropDownButton)), DropDownButton.OrientationProperty, global::Avalonia.Layout.Orientation.Vertical)), typeof(global::Avalonia.Controls.StackPanel)), "PART_ContentOrientation") };
+            var verticalContentStyle = new Style { Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.PropertyEquals(Selectors.OfType(null, typeof(DropDownButton)), DropDownButton.OrientationProperty, global::Avalonia.Layout.Orientation.Vertical)), typeof(global::Avalonia.Controls.StackPanel)), "PART_ContentOrientation") };
             verticalContentStyle.Setters.Add(new Setter { Property = global::Avalonia.Controls.StackPanel.OrientationProperty, Value = global::Avalonia.Layout.Orientation.Vertical });
             styles.Add(verticalContentStyle);
 
             var pointerOverArrowStyle = new Style();
             context.PushParent(pointerOverArrowStyle);
-            pointerOverArrowStyle.Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.Class(Selectors.OfType((Selector)null, typeof(DropDownButton)), ":pointerover"), ":enabled")), typeof(global::Avalonia.Controls.ContentControl)), "PART_Arrow");
+            pointerOverArrowStyle.Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.Class(Selectors.OfType(null, typeof(DropDownButton)), ":pointerover"), ":enabled")), typeof(global::Avalonia.Controls.ContentControl)), "PART_Arrow");
             AddTemplatedParentBindingSetter(pointerOverArrowStyle, TemplatedControl.ForegroundProperty, "ArrowMouseOverBrush");
             context.PopParent();
             styles.Add(pointerOverArrowStyle);
 
             var pressedArrowStyle = new Style();
             context.PushParent(pressedArrowStyle);
-            pressedArrowStyle.Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.OfType((Selector)null, typeof(DropDownButton)), ":pressed")), typeof(global::Avalonia.Controls.ContentControl)), "PART_Arrow");
+            pressedArrowStyle.Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.OfType(null, typeof(DropDownButton)), ":pressed")), typeof(global::Avalonia.Controls.ContentControl)), "PART_Arrow");
             AddTemplatedParentBindingSetter(pressedArrowStyle, TemplatedControl.ForegroundProperty, "ArrowPressedBrush");
             context.PopParent();
             styles.Add(pressedArrowStyle);
 
-            var disabledContentStyle = new Style { Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.OfType((Selector)null, typeof(DropDownButton)), ":disabled")), typeof(ContentControlEx)), "PART_ButtonContent") };
+            var disabledContentStyle = new Style { Selector = Selectors.Name(Selectors.OfType(Selectors.Template(Selectors.Class(Selectors.OfType(null, typeof(DropDownButton)), ":disabled")), typeof(ContentControlEx)), "PART_ButtonContent") };
             disabledContentStyle.Setters.Add(new Setter { Property = Visual.OpacityProperty, Value = 0.55 });
             styles.Add(disabledContentStyle);
 

@@ -26,7 +26,7 @@ namespace CompiledAvaloniaXaml
 
             var underlineStyle = new Style();
             context.PushParent(underlineStyle);
-            underlineStyle.Selector = Selectors.OfType((Selector)null, typeof(Underline));
+            underlineStyle.Selector = Selectors.OfType(null, typeof(Underline));
 
             var borderBrushSetter = new Setter();
             context.PushParent(borderBrushSetter);
@@ -77,7 +77,7 @@ namespace CompiledAvaloniaXaml
 
             var commandsStyle = new Style();
             context.PushParent(commandsStyle);
-            commandsStyle.Selector = Selectors.OfType((Selector)null, typeof(WindowButtonCommands));
+            commandsStyle.Selector = Selectors.OfType(null, typeof(WindowButtonCommands));
 
             var backgroundSetter = new Setter();
             context.PushParent(backgroundSetter);
@@ -99,12 +99,12 @@ namespace CompiledAvaloniaXaml
             context.PopParent();
             commandsStyle.Setters.Add(foregroundSetter);
 
-            commandsStyle.Setters.Add(new Setter { Property = WindowButtonCommands.DarkCloseButtonStyleProperty, Value = new Style { Selector = Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroButton)), "DarkMetroWindowButtonStyle") } });
-            commandsStyle.Setters.Add(new Setter { Property = WindowButtonCommands.DarkMaxButtonStyleProperty, Value = new Style { Selector = Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroButton)), "DarkMetroWindowButtonStyle") } });
-            commandsStyle.Setters.Add(new Setter { Property = WindowButtonCommands.DarkMinButtonStyleProperty, Value = new Style { Selector = Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroButton)), "DarkMetroWindowButtonStyle") } });
-            commandsStyle.Setters.Add(new Setter { Property = WindowButtonCommands.LightCloseButtonStyleProperty, Value = new Style { Selector = Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroButton)), "LightMetroWindowButtonStyle") } });
-            commandsStyle.Setters.Add(new Setter { Property = WindowButtonCommands.LightMaxButtonStyleProperty, Value = new Style { Selector = Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroButton)), "LightMetroWindowButtonStyle") } });
-            commandsStyle.Setters.Add(new Setter { Property = WindowButtonCommands.LightMinButtonStyleProperty, Value = new Style { Selector = Selectors.Class(Selectors.OfType((Selector)null, typeof(MetroButton)), "LightMetroWindowButtonStyle") } });
+            commandsStyle.Setters.Add(new Setter { Property = WindowButtonCommands.DarkCloseButtonStyleProperty, Value = new Style { Selector = Selectors.Class(Selectors.OfType(null, typeof(MetroButton)), "DarkMetroWindowButtonStyle") } });
+            commandsStyle.Setters.Add(new Setter { Property = WindowButtonCommands.DarkMaxButtonStyleProperty, Value = new Style { Selector = Selectors.Class(Selectors.OfType(null, typeof(MetroButton)), "DarkMetroWindowButtonStyle") } });
+            commandsStyle.Setters.Add(new Setter { Property = WindowButtonCommands.DarkMinButtonStyleProperty, Value = new Style { Selector = Selectors.Class(Selectors.OfType(null, typeof(MetroButton)), "DarkMetroWindowButtonStyle") } });
+            commandsStyle.Setters.Add(new Setter { Property = WindowButtonCommands.LightCloseButtonStyleProperty, Value = new Style { Selector = Selectors.Class(Selectors.OfType(null, typeof(MetroButton)), "LightMetroWindowButtonStyle") } });
+            commandsStyle.Setters.Add(new Setter { Property = WindowButtonCommands.LightMaxButtonStyleProperty, Value = new Style { Selector = Selectors.Class(Selectors.OfType(null, typeof(MetroButton)), "LightMetroWindowButtonStyle") } });
+            commandsStyle.Setters.Add(new Setter { Property = WindowButtonCommands.LightMinButtonStyleProperty, Value = new Style { Selector = Selectors.Class(Selectors.OfType(null, typeof(MetroButton)), "LightMetroWindowButtonStyle") } });
             commandsStyle.Setters.Add(new Setter { Property = ContentControl.VerticalContentAlignmentProperty, Value = VerticalAlignment.Center });
 
             var templateSetter = new Setter();
@@ -128,7 +128,7 @@ namespace CompiledAvaloniaXaml
                             Selectors.PropertyEquals(
                                 Selectors.PropertyEquals(
                                     Selectors.PropertyEquals(
-                                        Selectors.OfType((Selector)null, typeof(WindowButtonCommands)),
+                                        Selectors.OfType(null, typeof(WindowButtonCommands)),
                                         WindowButtonCommands.IsCloseButtonEnabledProperty, true),
                                     WindowButtonCommands.IsAnyDialogOpenProperty, true),
                                 WindowButtonCommands.IsCloseButtonEnabledWithDialogProperty, false)),
@@ -144,7 +144,7 @@ namespace CompiledAvaloniaXaml
                     Selectors.OfType(
                         Selectors.Template(
                             Selectors.PropertyEquals(
-                                Selectors.OfType((Selector)null, typeof(WindowButtonCommands)),
+                                Selectors.OfType(null, typeof(WindowButtonCommands)),
                                 WindowButtonCommands.WindowStateProperty, WindowState.Maximized)),
                         typeof(Avalonia.Controls.Button)),
                     "PART_Max")
@@ -156,7 +156,7 @@ namespace CompiledAvaloniaXaml
                     Selectors.OfType(
                         Selectors.Template(
                             Selectors.PropertyEquals(
-                                Selectors.OfType((Selector)null, typeof(WindowButtonCommands)),
+                                Selectors.OfType(null, typeof(WindowButtonCommands)),
                                 WindowButtonCommands.WindowStateProperty, WindowState.Maximized)),
                         typeof(Avalonia.Controls.Shapes.Path)),
                     "PART_MaxPath")

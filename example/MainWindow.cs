@@ -18,7 +18,7 @@ namespace Avalonia.ExtendedToolkit.Example
                     Orientation = Orientation.Horizontal,
                     Children =
                     {
-                        FoundationSamples.Create(),
+                        GroupBoxDataGridCheckBoxSamples.Create(),
                         ButtonSamples.Create(),
                         MenuSamples.Create(),
                         WindowCommandSamples.Create(),

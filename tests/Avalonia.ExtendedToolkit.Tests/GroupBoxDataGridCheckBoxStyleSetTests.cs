@@ -16,7 +16,7 @@ using Xunit;
 namespace Avalonia.ExtendedToolkit.Tests
 {
     /// <summary>The GroupBox, DataGrid, CheckBox, ComboBox and ContentControl style sets, loaded through the loader.</summary>
-    public class FoundationStyleSetTests
+    public class GroupBoxDataGridCheckBoxStyleSetTests
     {
         private const string DefaultControls = "avares://Avalonia.ExtendedToolkit/Styles/DefaultControls/";
 

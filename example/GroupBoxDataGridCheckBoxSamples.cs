@@ -6,7 +6,7 @@ using Avalonia.ExtendedToolkit.Controls;
 namespace Avalonia.ExtendedToolkit.Example
 {
     /// <summary>The GroupBox, DataGrid, CheckBox and ComboBox style sets.</summary>
-    internal static class FoundationSamples
+    internal static class GroupBoxDataGridCheckBoxSamples
     {
         public class Planet
         {
